@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Management;
 using System.Globalization;
-using FENVEVIA.CalteRix;
 
 namespace CalteRix
 {

@@ -192,6 +192,7 @@ namespace CalteRix
                     ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->get ecs count ");
                     if (0 != ret_status)
                     {
+                        buttonScanSlave.Enabled = true;
                         return; 
                     }
 

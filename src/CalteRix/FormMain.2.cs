@@ -69,7 +69,6 @@ namespace CalteRix
         private ToolStripMenuItem ToolStripMenuItemMasterCard;
         private ToolStripMenuItem installRTXAPPToolStripMenuItem;
         private ToolStripMenuItem showOperationPageToolStripMenuItem;
-        System.ComponentModel.IContainer components;
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -164,6 +163,7 @@ namespace CalteRix
             treeView.Name = "treeView";
             treeView.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterCollapse);
             treeView.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterExpand);
+            treeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeView_NodeMouseClick);
             // 
             // imageListForTreeView
             // 
@@ -244,6 +244,7 @@ namespace CalteRix
             // 
             this.ToolStripMenuItemTopMenuScanNIC.Name = "ToolStripMenuItemTopMenuScanNIC";
             resources.ApplyResources(this.ToolStripMenuItemTopMenuScanNIC, "ToolStripMenuItemTopMenuScanNIC");
+            this.ToolStripMenuItemTopMenuScanNIC.Click += new System.EventHandler(this.toolStripButtonScanNIC_Click);
             // 
             // ToolStripMenuItemOptions
             // 
@@ -258,6 +259,7 @@ namespace CalteRix
             // 
             this.ToolStripMenuItemLoadLastENI.Name = "ToolStripMenuItemLoadLastENI";
             resources.ApplyResources(this.ToolStripMenuItemLoadLastENI, "ToolStripMenuItemLoadLastENI");
+            this.ToolStripMenuItemLoadLastENI.Click += new System.EventHandler(this.ToolStripMenuItemLoadLastENI_Click);
             // 
             // ToolStripMenuItemLanguage
             // 
@@ -275,18 +277,21 @@ namespace CalteRix
             this.ToolStripMenuItemEnglish.Name = "ToolStripMenuItemEnglish";
             resources.ApplyResources(this.ToolStripMenuItemEnglish, "ToolStripMenuItemEnglish");
             this.ToolStripMenuItemEnglish.Tag = "LanguageGrp";
+            this.ToolStripMenuItemEnglish.Click += new System.EventHandler(this.ToolStripMenuItemLanguage_Click);
             // 
             // ToolStripMenuItemTraditionalChinese
             // 
             resources.ApplyResources(this.ToolStripMenuItemTraditionalChinese, "ToolStripMenuItemTraditionalChinese");
             this.ToolStripMenuItemTraditionalChinese.Name = "ToolStripMenuItemTraditionalChinese";
             this.ToolStripMenuItemTraditionalChinese.Tag = "LanguageGrp";
+            this.ToolStripMenuItemTraditionalChinese.Click += new System.EventHandler(this.ToolStripMenuItemLanguage_Click);
             // 
             // ToolStripMenuItemSimpleChinese
             // 
             resources.ApplyResources(this.ToolStripMenuItemSimpleChinese, "ToolStripMenuItemSimpleChinese");
             this.ToolStripMenuItemSimpleChinese.Name = "ToolStripMenuItemSimpleChinese";
             this.ToolStripMenuItemSimpleChinese.Tag = "LanguageGrp";
+            this.ToolStripMenuItemSimpleChinese.Click += new System.EventHandler(this.ToolStripMenuItemLanguage_Click);
             // 
             // masterModeToolStripMenuItem
             // 
@@ -302,18 +307,21 @@ namespace CalteRix
             this.ToolStripMenuItemMasterModeNonRealTime.Name = "ToolStripMenuItemMasterModeNonRealTime";
             resources.ApplyResources(this.ToolStripMenuItemMasterModeNonRealTime, "ToolStripMenuItemMasterModeNonRealTime");
             this.ToolStripMenuItemMasterModeNonRealTime.Tag = "0";
+            this.ToolStripMenuItemMasterModeNonRealTime.Click += new System.EventHandler(this.ToolStripMenuItemMasterMode_Click);
             // 
             // ToolStripMenuItemMasterModeRTX
             // 
             resources.ApplyResources(this.ToolStripMenuItemMasterModeRTX, "ToolStripMenuItemMasterModeRTX");
             this.ToolStripMenuItemMasterModeRTX.Name = "ToolStripMenuItemMasterModeRTX";
             this.ToolStripMenuItemMasterModeRTX.Tag = "1";
+            this.ToolStripMenuItemMasterModeRTX.Click += new System.EventHandler(this.ToolStripMenuItemMasterMode_Click);
             // 
             // ToolStripMenuItemMasterCard
             // 
             resources.ApplyResources(this.ToolStripMenuItemMasterCard, "ToolStripMenuItemMasterCard");
             this.ToolStripMenuItemMasterCard.Name = "ToolStripMenuItemMasterCard";
             this.ToolStripMenuItemMasterCard.Tag = "2";
+            this.ToolStripMenuItemMasterCard.Click += new System.EventHandler(this.ToolStripMenuItemMasterMode_Click);
             // 
             // toolStripMenuItemRTX
             // 
@@ -463,11 +471,13 @@ namespace CalteRix
             // 
             this.toolStripMenuItemStartNetwork.Name = "toolStripMenuItemStartNetwork";
             resources.ApplyResources(this.toolStripMenuItemStartNetwork, "toolStripMenuItemStartNetwork");
+            this.toolStripMenuItemStartNetwork.Click += new System.EventHandler(this.toolStripButtonStartNetwork_Click);
             // 
             // ToolStripMenuItemStopNetwork
             // 
             this.ToolStripMenuItemStopNetwork.Name = "ToolStripMenuItemStopNetwork";
             resources.ApplyResources(this.ToolStripMenuItemStopNetwork, "ToolStripMenuItemStopNetwork");
+            this.ToolStripMenuItemStopNetwork.Click += new System.EventHandler(this.toolStripButtonStopNetwork_Click);
             // 
             // toolStripMenuItemNIC_Page
             // 
@@ -499,6 +509,7 @@ namespace CalteRix
             // 
             this.ToolStripMenuItemScanNIC.Name = "ToolStripMenuItemScanNIC";
             resources.ApplyResources(this.ToolStripMenuItemScanNIC, "ToolStripMenuItemScanNIC");
+            this.ToolStripMenuItemScanNIC.Click += new System.EventHandler(this.toolStripButtonScanNIC_Click);
             // 
             // toolStripMenuItemExportENI
             // 
@@ -603,18 +614,5 @@ namespace CalteRix
                 }
             }
         }
-
-        /// <summary>
-        /// These static fields are shared by every FormMain instance and must be filled before
-        /// PushMasterInfo runs.
-        /// </summary>
-        public static Source.ecxp.InfoDataEx ENI_MasterInfo;
-        public static MasterMailboxStates ENI_MailBoxStateInfo;
-        /// <summary>
-        /// Number of valid entries at the start of ENI_MasterInitCmd, not necessarily the array
-        /// length.
-        /// </summary>
-        public static int ENI_MasterInitCmdCnt;
-        public static Source.ecxp.ECatCmdTypeEx[] ENI_MasterInitCmd;
     }
 }

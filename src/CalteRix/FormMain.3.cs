@@ -539,6 +539,7 @@ namespace CalteRix
 			// 代表Treeview樹狀圖有重建過 system flag control
 			ENI_ImportOK = true;
 			ExportTempXml = true;// auto export
+			TreeViewNIC_Index = ENI_NIC_Index;
 			TreeViewSlaveCnt = (UInt16)ENI_SlaveCnt;
 			TSSL_LabelMsg.Text = "imported " + ENI_SlaveCnt.ToString() + " slave module(s)";
 			IniAcccess.WriteString("ENI", "LastAccessFilePath", ENI_File);
@@ -622,6 +623,8 @@ namespace CalteRix
 			catch
 			{
 			}
+			LogFileStm.Close();
+			LogFileStm = null;
 		}
 		#endregion
 		#region Remote Applicaiton

@@ -429,14 +429,14 @@ namespace Source
     /// bytes 128 to 255, and ByValTStr reserves one of each 128 for the terminator. Mac is 6 bytes
     /// at offset 256.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Sequential)]
     public struct NICI
     {
-        [FieldOffset(0), MarshalAs(UnmanagedType.ByValTStr, SizeConst = (int)(128))]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = (int)(128))]
         public string Name;
-        [FieldOffset(128), MarshalAs(UnmanagedType.ByValTStr, SizeConst = (int)(128))]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = (int)(128))]
         public string Description;
-        [FieldOffset(256), MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)(6))]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)(6))]
         public byte[] Mac;
     }
     #endregion

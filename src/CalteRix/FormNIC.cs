@@ -110,8 +110,8 @@ namespace CalteRix
                 textBoxCyclicTaskId.Text = FormMain.MasterCycInfo.TaskId.ToString();
                 textBoxCyclicPriority.Text = FormMain.MasterCycInfo.Priority.ToString();
                 textBoxCycleTime.Text = FormMain.MasterCycInfo.CycleTime.ToString();
-                textBoxMailBoxStartSddr.Text = FormMain.MasterMailboxState.Address.ToString();
-                textBoxMailBoxCnt.Text = FormMain.MasterMailboxState.Cnt.ToString();
+                textBoxMailBoxStartSddr.Text = FormMain.ENI_MailBoxStateInfo.Address.ToString();
+                textBoxMailBoxCnt.Text = FormMain.ENI_MailBoxStateInfo.Cnt.ToString();
 
                 ShowMasterInfoFromENI();
 

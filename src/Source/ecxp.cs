@@ -30,6 +30,12 @@ namespace Source
         /// </summary>
         private const int MAX_NAME_LEN = 64;
         private const int MAX_TRANSITION = 8;
+        /// <summary>
+        /// Lengths of the init command tables the program keeps; the driver takes at most 100
+        /// master commands (VCAT.ECERR_TOO_MUCH_INIT_CMD).
+        /// </summary>
+        public const int MasterInitCmdMaxCnt = 100;
+        public const int SlaveInitCmdMaxCnt = 100;
 
         public const string ecxp_DLL = "ecxp.dll";
 

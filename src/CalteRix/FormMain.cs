@@ -204,6 +204,10 @@ namespace CalteRix {
         public static bool HaveReadWriteModule;
         public static bool HaveDCModule;
         public static string ESI_Path;
+        /// <summary>
+        /// The folder the program's assemblies load from, which holds the files that come with it.
+        /// </summary>
+        public static readonly string ProgramPath = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
         /// Required designer variable.
@@ -238,7 +242,7 @@ namespace CalteRix {
             TSPB_ProgressBar = toolStripProgressBar;
             TSSL_LabelMsg = toolStripStatusLabelMsg;
 
-            ErrMsgLogFilePath = Application.StartupPath + @"\ErrMsg.log";
+            ErrMsgLogFilePath = Path.Combine(ProgramPath, "ErrMsg.log");
             LogFileStm = new StreamWriter(new FileStream(ErrMsgLogFilePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite));
             LogFileStm.AutoFlush = true;
 
@@ -253,7 +257,7 @@ namespace CalteRix {
             GetNIC_Information();
             NewCompoments(NICAvailableNum);
 
-            ESI_Path = Path.Combine(Application.StartupPath, "ESI");
+            ESI_Path = Path.Combine(ProgramPath, "ESI");
             Read_ESI_Files();
 
             timerCheckStatus.Enabled = true;
@@ -450,7 +454,7 @@ namespace CalteRix {
             } else if (sender == ToolStripMenuItemSimpleChinese) {
                 table = sStrTableNameC_Chinese;
             }
-            foreach (string line in File.ReadAllLines(Application.StartupPath + table, Encoding.UTF8)) {
+            foreach (string line in File.ReadAllLines(ProgramPath.TrimEnd('/', '\\') + table, Encoding.UTF8)) {
                 int split = line.IndexOf('=');
                 if (split <= 0) {
                     continue;
@@ -487,7 +491,7 @@ namespace CalteRix {
         /// Runs the licence installer that comes with the driver, then checks the licence again.
         /// </summary>
         private void enterLiceseInstallerToolStripMenuItem_Click(object sender, EventArgs e) {
-            ProcessStartInfo info = new ProcessStartInfo(Path.Combine(Application.StartupPath, "LicenseInstaller.exe"));
+            ProcessStartInfo info = new ProcessStartInfo(Path.Combine(ProgramPath, "LicenseInstaller.exe"));
             info.UseShellExecute = false;
             using (Process installer = Process.Start(info)) {
                 installer.WaitForExit();

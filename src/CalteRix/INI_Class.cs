@@ -6,13 +6,13 @@ namespace CalteRix
 {
     /// <summary>
     /// Reads and writes a plain ini file: [Section] lines followed by Key=Value lines. Without a
-    /// path it uses CalteRix.ini beside the executable.
+    /// path it uses CalteRix.ini in the program's folder.
     /// </summary>
     public class INI_Class
     {
         private string path;
 
-        public INI_Class() : this(System.Windows.Forms.Application.StartupPath + @"\CalteRix.ini")
+        public INI_Class() : this(Path.Combine(FormMain.ProgramPath, "CalteRix.ini"))
         {
         }
 

@@ -31,7 +31,7 @@ namespace CalteRix.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            bool ended = thread.Join(120000);
+            bool ended = thread.Join(60000);
             Application.ThreadException -= handler;
             if (!ended) throw new TimeoutException("test thread hung");
             if (error != null) throw new Exception("test failed: " + error, error);
@@ -49,6 +49,14 @@ namespace CalteRix.Tests
             Answer(f => f is frmMasterEngineModeSelect, "OK");
             new frmMasterEngineModeSelect().ShowDialog();
             if (!hostIniExisted) System.IO.File.Delete(hostIni);
+            // A new process starts with these program states cleared.
+            FormMain.StartOP = false;
+            FormMain.ENI_ImportOK = false;
+            FormMain.HasBeenReScaned = false;
+            FormMain.ExportTempXml = false;
+            FormMain.IsLicensed = false;
+            FormMain.TreeViewSlaveCnt = 0;
+            FormMain.ENI_SlaveCnt = 0;
             FormMain main = new FormMain();
             main.Show();
             Pump(200);
@@ -81,6 +89,100 @@ namespace CalteRix.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Arms a timer that runs Act on the first open form that Match accepts.
+        /// </summary>
+        public static void OnDialog(Func<Form, bool> Match, Action<Form> Act)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && Match(f));
+                if (form == null) return;
+                timer.Stop();
+                Act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with Path (or Cancel when Path is null).
+        /// </summary>
+        public static void AnswerFile(string Path)
+        {
+            OnDialog(f => f.GetType().FullName.EndsWith("CommonDialog+DialogForm"), form =>
+            {
+                if (Path != null)
+                {
+                    ComboBox name = AllControls(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*."));
+                    name.Text = Path;
+                }
+                string button = (Path == null) ? "Cancel" : form.Text;
+                AllControls(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// A right click on Node: the tree's node mouse click, then the node's menu opened at the
+        /// mouse pointer, which is moved over the node first.
+        /// </summary>
+        public static void OpenNodeMenu(TreeView Tree, TreeNode Node)
+        {
+            System.Drawing.Point p = new System.Drawing.Point(Node.Bounds.Left + 4, Node.Bounds.Top + Node.Bounds.Height / 2);
+            Cursor.Position = Tree.PointToScreen(p);
+            Pump(50);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(Node, MouseButtons.Right, 1, p.X, p.Y) });
+            Node.ContextMenuStrip.Show(Tree, p);
+            Pump(50);
+        }
+
+        /// <summary>
+        /// Clicks item ItemName of the open menu Menu and closes the menu.
+        /// </summary>
+        public static void ClickMenuItem(FormMain Main, string ItemName)
+        {
+            ToolStripItem item = Field<ToolStripItem>(Main, ItemName);
+            ToolStrip menu = item.Owner;
+            menu.Hide();
+            item.PerformClick();
+        }
+
+        public static TreeNode FindNode(FormMain Main, string TextStart)
+        {
+            return AllNodes(Field<TreeView>(Main, "treeView").Nodes).First(n => n.Text.StartsWith(TextStart));
+        }
+
+        public static System.Collections.Generic.IEnumerable<TreeNode> AllNodes(TreeNodeCollection Nodes)
+        {
+            foreach (TreeNode n in Nodes)
+            {
+                yield return n;
+                foreach (TreeNode m in AllNodes(n.Nodes)) yield return m;
+            }
+        }
+
+        public static void ClickButton(Form Form, string Text)
+        {
+            AllControls(Form).OfType<Button>().First(b => b.Text.Trim() == Text).PerformClick();
+        }
+
+        /// <summary>
+        /// Scans through the toolbar's Scan NIC: Prepare may change the card list first.
+        /// </summary>
+        public static void Scan(FormMain Main, Action<FormDeviceSelect> Prepare = null)
+        {
+            OnDialog(f => f is FormDeviceSelect, form =>
+            {
+                if (Prepare != null) Prepare((FormDeviceSelect)form);
+                ClickButton(form, "Scan slave");
+                ClickButton(form, "Exit");
+            });
+            Click(Main, "toolStripButtonScanNIC");
+            Pump(300);
+        }
+
         public static bool IsMessageBox(Form Form)
         {
             return Form.GetType().Name == "MessageBoxForm";
@@ -92,7 +194,7 @@ namespace CalteRix.Tests
             return field == null ? "" : (string)field.GetValue(Form);
         }
 
-        static System.Collections.Generic.IEnumerable<Control> AllControls(Control Parent)
+        public static System.Collections.Generic.IEnumerable<Control> AllControls(Control Parent)
         {
             foreach (Control c in Parent.Controls)
             {

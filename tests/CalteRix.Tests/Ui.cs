@@ -118,8 +118,8 @@ namespace CalteRix.Tests
                     ComboBox name = AllControls(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*."));
                     name.Text = Path;
                 }
-                string button = (Path == null) ? "Cancel" : form.Text;
-                AllControls(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+                string[] buttons = (Path == null) ? new[] { "Cancel" } : new[] { "Open", "Save" };
+                AllControls(form).OfType<Button>().First(b => buttons.Contains(b.Text)).PerformClick();
             });
         }
 
@@ -169,9 +169,10 @@ namespace CalteRix.Tests
         }
 
         /// <summary>
-        /// Scans through the toolbar's Scan NIC: Prepare may change the card list first.
+        /// Scans through Scan NIC (the toolbar's, or the item ItemName): Prepare may change the card
+        /// list first.
         /// </summary>
-        public static void Scan(FormMain Main, Action<FormDeviceSelect> Prepare = null)
+        public static void Scan(FormMain Main, Action<FormDeviceSelect> Prepare = null, string ItemName = "toolStripButtonScanNIC")
         {
             OnDialog(f => f is FormDeviceSelect, form =>
             {
@@ -179,8 +180,33 @@ namespace CalteRix.Tests
                 ClickButton(form, "Scan slave");
                 ClickButton(form, "Exit");
             });
-            Click(Main, "toolStripButtonScanNIC");
+            Click(Main, ItemName);
             Pump(300);
+        }
+
+        /// <summary>
+        /// Imports the ENI file Path through File > Import ENI.
+        /// </summary>
+        public static void ImportEni(FormMain Main, string Path)
+        {
+            AnswerFile(Path);
+            Click(Main, "ImportENIToolStripMenuItem");
+            Pump(300);
+        }
+
+        public static string Status(FormMain Main)
+        {
+            return Field<ToolStripStatusLabel>(Main, "toolStripStatusLabelMsg").Text;
+        }
+
+        public static string[] SlaveNodeTexts(FormMain Main)
+        {
+            return Field<TreeView>(Main, "treeView").Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        public static string DataFile(string Name)
+        {
+            return System.IO.Path.Combine(FormMain.ProgramPath, "Data", Name);
         }
 
         public static bool IsMessageBox(Form Form)

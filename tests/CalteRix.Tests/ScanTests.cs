@@ -1,0 +1,70 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalteRix.Tests
+{
+    public class ScanTests
+    {
+        [Fact]
+        public void ScanShowsEverySlaveAndTheModules()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Scan(main, null, "ToolStripMenuItemTopMenuScanNIC");
+                Assert.Equal("found 5 slave module ", Ui.Status(main));
+                Assert.Equal(new[] { "SD-DI8 (0)", "SD-DO8 (1)", "SD-AIO2 (2)", "SD-DRV402 (3)", "SD-MC100 (4)" }, Ui.SlaveNodeTexts(main));
+                TreeNode coupler = Ui.FindNode(main, "SD-MC100");
+                Assert.Equal(new[] { "SM-DI4", "SM-DO4" }, coupler.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(4, coupler.Nodes[1].ImageIndex);
+                // The module's channels follow the coupler's: the DO module's outputs start at 0.
+                Assert.Equal(4, FormMain.DeviceModule_Info[4, 1].DO_Cnt);
+                Assert.Equal(0, FormMain.DeviceModule_Info[4, 1].Offset_DO);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void ScanWithNoCardCheckedFindsNothing()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.OpenNodeMenu(Ui.Field<TreeView>(main, "treeView"), Ui.FindNode(main, "EtherCat Master"));
+                Ui.Scan(main, form =>
+                {
+                    CheckedListBox cards = Ui.Field<CheckedListBox>(form, "checkedListBox");
+                    for (int i = 0; i < cards.Items.Count; i++) cards.SetItemChecked(i, false);
+                }, "ToolStripMenuItemScanNIC");
+                Assert.Equal("no slave module found!", Ui.Status(main));
+                Assert.Empty(Ui.Field<TreeView>(main, "treeView").Nodes[0].Nodes);
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// An ENI of one test device per rule is imported against test ESI files, so every branch
+        /// of BuildTreeViewDeviceNode's classification runs.
+        /// </summary>
+        [Fact]
+        public void DevicesAreClassedByGroupPdosAndProfile()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                FormMain.ESI_Path = Ui.DataFile("classify/ESI");
+                FormMain.Read_ESI_Files();
+                Ui.ImportEni(main, Ui.DataFile("classify/classify_eni.xml"));
+                string[] expected = { "TYPE_DI", "TYPE_DO", "TYPE_DIO", "TYPE_ERROR", "TYPE_AI", "TYPE_AO", "TYPE_AIO",
+                    "TYPE_CANDRV", "TYPE_ERROR", "TYPE_TBD" };
+                System.Type var = typeof(FormMain).Assembly.GetType("CalteRix.VAR");
+                Assert.Equal(expected, Enumerable.Range(0, expected.Length).Select(i => System.Enum.GetName(var, FormMain.ModuleType[0, i])));
+                // A device no rule classes is listed as Unknown.
+                Assert.Equal("Unknown (1010)", Ui.SlaveNodeTexts(main)[9]);
+                Assert.True(FormMain.HaveReadModule && FormMain.HaveWriteModule && FormMain.HaveReadWriteModule);
+                main.Close();
+            });
+        }
+    }
+}

@@ -389,7 +389,7 @@ namespace CalteRix {
         }
 
         private void ShowESIListToolStripMenuItem_Click(object sender, EventArgs e) {
-            MessageBox.Show(String.Join("\r\n", ESI_Files), ESI_Files.Length.ToString() + " ESI file(s)");
+            MessageBox.Show(ESI_Files.Length.ToString() + " ESI file(s)\r\n" + String.Join("\r\n", ESI_Files), "ESI list");
         }
 
         private void treeView_AfterExpand(object sender, TreeViewEventArgs e) {

@@ -540,6 +540,7 @@ namespace CalteRix
 			ENI_ImportOK = true;
 			ExportTempXml = true;// auto export
 			TreeViewNIC_Index = ENI_NIC_Index;
+			SlaveCnt[ENI_NIC_Index] = ENI_SlaveCnt;
 			TreeViewSlaveCnt = (UInt16)ENI_SlaveCnt;
 			TSSL_LabelMsg.Text = "imported " + ENI_SlaveCnt.ToString() + " slave module(s)";
 			IniAcccess.WriteString("ENI", "LastAccessFilePath", ENI_File);

@@ -1,0 +1,271 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalteRix.Tests
+{
+    public class NetworkTests
+    {
+        static readonly string SampleEni = Path.GetFullPath(Path.Combine(FormMain.ProgramPath, "../../../../../stubs/eni/sample_eni.xml"));
+
+        static readonly string Running = "STATE_OPERATIONAL" + string.Concat(Enumerable.Repeat(" ECM_STA_OPERATION", 5));
+
+        static void Import(FormMain Main)
+        {
+            Ui.AnswerFile(SampleEni);
+            Ui.Click(Main, "ImportENIToolStripMenuItem");
+            Ui.Pump(300);
+        }
+
+        /// <summary>
+        /// Waits until timerCheckStatus shows Text in the status bar.
+        /// </summary>
+        static void WaitForState(FormMain Main, string Text)
+        {
+            ToolStripStatusLabel label = Ui.Field<ToolStripStatusLabel>(Main, "toolStripStatusLabelSlavesStateMachine");
+            Ui.PumpUntil(() => label.Text == Text);
+        }
+
+        /// <summary>
+        /// Opens the card node's menu and clicks ItemName in it.
+        /// </summary>
+        static void CardMenu(FormMain Main, string ItemName)
+        {
+            Ui.OpenNodeMenu(Ui.Field<TreeView>(Main, "treeView"), Ui.FindNode(Main, "VCAT"));
+            Ui.ClickMenuItem(Main, ItemName);
+            Ui.Pump(200);
+        }
+
+        static void ShowTab(Form Form, string PageName)
+        {
+            TabControl tabs = Ui.Field<TabControl>(Form, "tabControl");
+            TabPage page = Ui.Field<TabPage>(Form, PageName);
+            Assert.Contains(page, tabs.TabPages.Cast<TabPage>());
+            tabs.SelectedTab = page;
+            Ui.Pump(50);
+        }
+
+        static string Text(Form Form, string Name)
+        {
+            return Ui.Field<Control>(Form, Name).Text;
+        }
+
+        static void SetText(Form Form, string Name, string Text)
+        {
+            Ui.Field<Control>(Form, Name).Text = Text;
+        }
+
+        [Fact]
+        public void StartAfterScanShowsOperational()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Scan(main);
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                Assert.True(FormMain.StartOP);
+                WaitForState(main, Running);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void StartAfterImportShowsOperational()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Import(main);
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                Assert.True(FormMain.StartOP);
+                WaitForState(main, Running);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void StopClearsTheState()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Scan(main);
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                WaitForState(main, Running);
+                Ui.Click(main, "toolStripButtonStopNetwork");
+                Assert.False(FormMain.StartOP);
+                WaitForState(main, "STATE_STOPPED");
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void StartWithoutConfigurationReportsTheDriverError()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Answer(Ui.IsMessageBox, "OK");
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                Assert.Contains("NexECM->start network ECERR_LOAD_NETWORK_DESC_FILE(-17)", Ui.Answered.Last());
+                Assert.False(FormMain.StartOP);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CardMenuOffersStartOrStopByState()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Scan(main);
+                ToolStripItem start = Ui.Field<ToolStripItem>(main, "toolStripMenuItemStartNetwork");
+                ToolStripItem stop = Ui.Field<ToolStripItem>(main, "ToolStripMenuItemStopNetwork");
+                CardMenu(main, "toolStripMenuItemStartNetwork");
+                Assert.True(FormMain.StartOP);
+                Ui.OpenNodeMenu(Ui.Field<TreeView>(main, "treeView"), Ui.FindNode(main, "VCAT"));
+                Assert.False(start.Enabled);
+                Assert.True(stop.Enabled);
+                Ui.ClickMenuItem(main, "ToolStripMenuItemStopNetwork");
+                Assert.False(FormMain.StartOP);
+                Ui.OpenNodeMenu(Ui.Field<TreeView>(main, "treeView"), Ui.FindNode(main, "VCAT"));
+                Assert.True(start.Enabled);
+                Assert.False(stop.Enabled);
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// After an import: the card, the ENI's master and mailbox data, the cyclic data kept
+        /// from the last edit, one window per card, and the RT info of a slave of the ENI.
+        /// </summary>
+        [Fact]
+        public void MasterParametersShowCardMasterAndRtInfo()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Import(main);
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                FormNIC nic = FormMain.frmNIC[0];
+                Assert.Equal("eth-sim0", Text(nic, "textBoxPhyNICName"));
+                Assert.Equal("025643415400", Text(nic, "textBoxPhyNIC_MAC_Address"));
+                ShowTab(nic, "tabPageMasterInfo");
+                Assert.Equal("VCAT Stand-in Ethernet Adapter 0", Text(nic, "textBoxMasterName"));
+                Assert.Equal("025643415400", Text(nic, "textBoxMasterSource"));
+                Assert.Equal("ffffffffffff", Text(nic, "textBoxMasterDestination"));
+                Assert.Equal("88a4", Text(nic, "textBoxMasterEtherType"));
+                ShowTab(nic, "tabPageMasterMailBox");
+                Assert.Equal("150994944", Text(nic, "textBoxMailBoxStartSddr"));
+                Assert.NotEqual("", Text(nic, "textBoxMailBoxCnt"));
+                ShowTab(nic, "tabPageCyclic");
+                SetText(nic, "textBoxCycleTime", "2000");
+                nic.Close();
+                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                Assert.Single(Application.OpenForms.OfType<FormNIC>());
+                nic = FormMain.frmNIC[0];
+                Assert.Equal("2000", Text(nic, "textBoxCycleTime"));
+                // MasterCycInfo outlives the test: closing the window writes this back.
+                SetText(nic, "textBoxCycleTime", "0");
+                ShowTab(nic, "tabPageRtInfo");
+                Ui.Field<ComboBox>(nic, "comboBoxRT_InfoSlaveIndex").SelectedIndex = 2;
+                Assert.Equal("1003", Text(nic, "textBoxRT_InfoCfgAddr"));
+                Assert.Equal("1003", Text(nic, "textBoxRT_SerialNo"));
+                Assert.Equal("4", Text(nic, "textBoxRT_InfoCurrState"));
+                Assert.Equal("5", Text(nic, "textBoxRT_InfoMasterSlaveCnt"));
+                Assert.NotEqual("0", Text(nic, "textBoxRT_InfoFrameRecvCnt"));
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// After a scan: the process image and the datagram need a started network; then a write
+        /// reads back, a datagram reads a slave's AL status, and a parameter set reads back from the
+        /// driver.
+        /// </summary>
+        [Fact]
+        public void MasterParametersReadWriteAndSetParameters()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Scan(main);
+                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                FormNIC nic = FormMain.frmNIC[0];
+                ShowTab(nic, "tabPageProcessImg");
+                Ui.Answer(Ui.IsMessageBox, "OK");
+                Ui.ClickButton(nic, "Start");
+                Assert.Contains("please start network first!", Ui.Answered.Last());
+
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                SetText(nic, "textBoxProcessImageWriteDataSize", "2");
+                SetText(nic, "textBoxProcessImageWriteOffset", "0x10");
+                SetText(nic, "textBoxProcessImageWriteData", "0x12 0xab");
+                Ui.ClickButton(nic, "Write");
+                Assert.Equal("->Write OK!", Text(nic, "textBoxProcessImageWriteResult"));
+                SetText(nic, "textBoxProcessImageReadDataSize", "4");
+                SetText(nic, "textBoxProcessImageReadOffset", "15");
+                Ui.ClickButton(nic, "Start");
+                Ui.PumpUntil(() => Text(nic, "textBoxProcessImageReadData").StartsWith("00 12 ab 00"));
+                Ui.ClickButton(nic, "Stop");
+
+                ShowTab(nic, "tabPageDatagram");
+                SetText(nic, "textBoxDataGramCmd", "4");
+                SetText(nic, "textBoxDataGramAdp", "2");
+                SetText(nic, "textBoxDataGramAdo", "304");
+                SetText(nic, "textBoxDataGramData", "0000");
+                Ui.Field<Button>(nic, "buttonSetDataGram").PerformClick();
+                Assert.Equal("OK!", Text(nic, "textBoxDataGramSetResult"));
+                Assert.Equal("0800", Text(nic, "textBoxDataGramRtnData"));
+                Assert.Equal("1", Text(nic, "textBoxDataGramWorkingCnt"));
+
+                ShowTab(nic, "tabPageParameters");
+                Assert.Equal("1000", Text(nic, "textBoxParameterCyclicTime"));
+                Assert.Equal("EtherCAT", Text(nic, "comboBoxFrameType"));
+                SetText(nic, "textBoxParameterCyclicTime", "500");
+                Ui.Field<ComboBox>(nic, "comboBoxFrameType").SelectedIndex = 0;
+                Ui.Field<Button>(nic, "buttonParametersSet").PerformClick();
+                Assert.Equal("500", Text(nic, "textBoxParameterCyclicTime"));
+                Assert.Equal("UDP", Text(nic, "comboBoxFrameType"));
+                // The driver keeps its parameters for the next test.
+                SetText(nic, "textBoxParameterCyclicTime", "1000");
+                Ui.Field<ComboBox>(nic, "comboBoxFrameType").SelectedIndex = 1;
+                Ui.Field<Button>(nic, "buttonParametersSet").PerformClick();
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void MonitorCountsFramesOfEachSlave()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Import(main);
+                Ui.Click(main, "toolStripButtonStartNetwork");
+                CardMenu(main, "ToolStripMenuItemNetworkQuilityMonitor");
+                Form monitor = FormMain.frmNetworkQuilityMonitor;
+                Ui.ClickButton(monitor, "Start Send");
+                Ui.Pump(300);
+                Ui.ClickButton(monitor, "Stop Send");
+                TextBox[] sent = Ui.Field<TextBox[]>(monitor, "textBoxSendFrameCnt");
+                TextBox[] received = Ui.Field<TextBox[]>(monitor, "textBoxRecvFrameCnt");
+                TextBox[] lost = Ui.Field<TextBox[]>(monitor, "textBoxLostFrameCnt");
+                TextBox[] error = Ui.Field<TextBox[]>(monitor, "textBoxUnknownFrameCnt");
+                for (int i = 0; i < 5; i++)
+                {
+                    Assert.NotEqual("0", sent[i].Text);
+                    Assert.Equal(sent[i].Text, received[i].Text);
+                    Assert.Equal("0", lost[i].Text);
+                    Assert.Equal("0", error[i].Text);
+                }
+                Assert.Null(sent[5]);
+                main.Close();
+            });
+        }
+    }
+}

@@ -90,7 +90,6 @@ namespace CalteRix
             // dataGridViewParameters
             // 
             this.dataGridViewParameters.AllowUserToOrderColumns = true;
-            this.dataGridViewParameters.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridViewParameters.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
@@ -107,6 +106,9 @@ namespace CalteRix
             this.ColumnParametersDataType,
             this.ColumnParametersAccess,
             this.ColumnParametersValue});
+            // Set once the columns exist: Mono's DataGridView sizes the new row's cells while each
+            // column is added and fails on the cells it has not made yet.
+            this.dataGridViewParameters.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("PMingLiU", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));

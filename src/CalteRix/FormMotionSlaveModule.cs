@@ -89,6 +89,9 @@ namespace CalteRix
                 MessageBox.Show("invalid motion parameters!");
                 return;
             }
+            // The thread starts the next move as soon as a target is reached; a dwell at the
+            // first position keeps target reached up long enough for the status timer to show.
+            Motion_Thread.SleepTime = 500;
             Motion_Thread.Thread.Start();
             buttonStart.Enabled = false;
             buttonStop.Enabled = true;

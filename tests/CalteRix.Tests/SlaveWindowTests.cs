@@ -1,0 +1,271 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CalteRix.Tests
+{
+    /// <summary>
+    /// The slave node's windows on the scanned stand-in network: Set Slave Parameters and the
+    /// operation pages of Show Operation Page.
+    /// </summary>
+    public class SlaveWindowTests
+    {
+        [Fact]
+        public void SlaveWindowReadsAndWritesTheSlave()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                FormSlaveModule form = OpenSlaveWindow(main, "SD-DRV402");
+
+                Tab(form, "tabPageSDO");
+                Set(form, "textBoxSDO_WriteIndex", "2000");
+                Set(form, "textBoxSDO_WriteSubIndex", "2");
+                Set(form, "textBoxSDO_WriteDataLength", "4");
+                Set(form, "textBoxSDO_WriteData", "0x11 0x22 0x33 0x44");
+                Ui.Field<Button>(form, "buttonSDO_Write").PerformClick();
+                Set(form, "textBoxSDO_Read_Index", "2000");
+                Set(form, "textBoxSDO_Read_SubIndex", "2");
+                Set(form, "textBoxSDO_ReadDataLength", "4");
+                Ui.Field<Button>(form, "buttonSDO_Read").PerformClick();
+                Assert.Equal("11 22 33 44", Text(form, "textBoxSDO_ReadData").Trim());
+                Assert.Equal("0", Text(form, "textBoxSDO_ReadAbortCode"));
+
+                Tab(form, "tabPageLocalMemory");
+                Set(form, "textBoxLocalMemorySetOffset", "0x0F80");
+                Set(form, "textBoxLocalMemorySetDataSize", "2");
+                Set(form, "textBoxLocalMemorySetData", "0x5A 0xC3");
+                Ui.Field<Button>(form, "buttonLocalMemorySet").PerformClick();
+                Assert.Equal("->Set OK!", Text(form, "textBoxLocalMemorySetResult"));
+                Set(form, "textBoxLocalMemoryGetOffset", "0x0F80");
+                Set(form, "textBoxLocalMemoryGetDataSize", "2");
+                Ui.Field<Button>(form, "buttonLocalMemoryGet").PerformClick();
+                Assert.Equal("0x5A 0xC3", Text(form, "textBoxLocalMemoryGetData").Trim());
+
+                Tab(form, "tabPageEEPROM");
+                // Words 8 and 9 hold the vendor id, 10 and 11 the product code.
+                Set(form, "textBoxEEPROM_OffsetGet", "8");
+                Ui.Field<Button>(form, "buttonEEPROM_Get").PerformClick();
+                Assert.Equal("0x00000C7A", Text(form, "textBoxEEPROM_GetDataL").Trim());
+                Assert.Equal("0x00014001", Text(form, "textBoxEEPROM_GetDataH").Trim());
+
+                Tab(form, "tabPageProcessImage");
+                Set(form, "textBoxProcessImageWriteOffset", "5");
+                Set(form, "textBoxProcessImageWriteDataSize", "2");
+                Set(form, "textBoxProcessImageWriteData", "0xA5 0x3C");
+                Ui.Field<Button>(form, "buttonProcessImageWrite").PerformClick();
+                Assert.Equal("->Write OK!", Text(form, "textBoxProcessImageWriteResult"));
+                Set(form, "textBoxProcessImageReadOffset", "5");
+                Set(form, "textBoxProcessImageReadDataSize", "2");
+                Ui.Field<Button>(form, "buttonProcessImageStartRead").PerformClick();
+                Ui.PumpUntil(() => Text(form, "textBoxProcessImageReadData").Trim() == "a5 3c");
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void SdoReadOfAMissingObjectShowsItsAbortCode()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                FormSlaveModule form = OpenSlaveWindow(main, "SD-DI8");
+                Tab(form, "tabPageSDO");
+                Set(form, "textBoxSDO_Read_Index", "3000");
+                Ui.Answer(Ui.IsMessageBox, "OK");
+                Ui.Field<Button>(form, "buttonSDO_Read").PerformClick();
+                Assert.Contains("NexECM->read sdo", Ui.Answered.Last());
+                // 0x06020000: the object does not exist in the dictionary.
+                Assert.Equal("100794368", Text(form, "textBoxSDO_ReadAbortCode"));
+                Assert.True(form.Visible);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void DigitalPageShowsInputsAndSwitchesAnOutput()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                // A signal on the first input terminal's channels 0 and 2.
+                WriteSlaveImage(0, 0, 0x05);
+                OpenOperationPage(main, "SD-DI8");
+                FormDIO_SlaveModule di = FormMain.frmDIO_SlaveModule[0, 0];
+                Ui.PumpUntil(() => Led(di, "DI_LED", 0).FillColor == Color.ForestGreen && Led(di, "DI_LED", 2).FillColor == Color.ForestGreen);
+                Assert.Equal(Color.White, Led(di, "DI_LED", 1).FillColor);
+
+                OpenOperationPage(main, "SD-DO8");
+                FormDIO_SlaveModule dout = FormMain.frmDIO_SlaveModule[0, 1];
+                ClickLed(dout, 3);
+                Ui.PumpUntil(() => Led(dout, "DO_LED", 3).FillColor == Color.Orange);
+                Assert.Equal(Color.White, Led(dout, "DO_LED", 2).FillColor);
+                ClickLed(dout, 3);
+                Ui.PumpUntil(() => Led(dout, "DO_LED", 3).FillColor == Color.White);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void AnalogPageWritesAnOutputAndReadsTheInputs()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                OpenOperationPage(main, "SD-AIO2");
+                FormAIO_SlaveModule aio = FormMain.frmAIO_SlaveModule[0, 2];
+                HScrollBar ao1 = Ui.Field<HScrollBar[]>(aio, "hScrollBarAO_Value")[1];
+                ao1.Value = 25;
+                Assert.Equal("2.5 V", Ui.Field<TextBox[]>(aio, "textboxAO_Value")[1].Text);
+                // The stand-in loops the outputs back to the inputs.
+                TextBox[] ai = Ui.Field<TextBox[]>(aio, "textboxAI_Value");
+                Ui.PumpUntil(() => ai[1].Text == "2.5 V");
+                Assert.Equal("0.0 V", ai[0].Text);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void DrivePageMovesTheAxisAndEditsACoeObject()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                OpenOperationPage(main, "SD-DRV402");
+                FormMotionSlaveModule drive = FormMain.frmMO_SlaveModule[0, 3];
+                CheckBox reached = Ui.Field<CheckBox>(drive, "checkBoxTargetReached");
+                TextBox status = Ui.Field<TextBox>(drive, "textBoxStatusWord");
+                Ui.Field<Button>(drive, "buttonStart").PerformClick();
+                // Two rounds: target reached drops while the axis moves, and is shown while the axis
+                // rests at the first position.
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.PumpUntil(() => !reached.Checked && status.Text == "0x0237");
+                    Ui.PumpUntil(() => reached.Checked && status.Text == "0x0637");
+                    Ui.Pump(200);
+                    Assert.True(reached.Checked);
+                }
+                Ui.Field<Button>(drive, "buttonStop").PerformClick();
+
+                Tab(drive, "tabPageCoE");
+                DataGridView objects = Ui.Field<DataGridView>(drive, "dataGridViewObjects");
+                DataGridViewRow record = objects.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "0x2000");
+                Assert.Equal("Motion settings", record.Cells[1].Value);
+                objects.CurrentCell = record.Cells[0];
+                object name = null, shown = null;
+                Ui.OnDialog(f => f is FormMotionParametersSubParameters, dialog =>
+                {
+                    DataGridView grid = Ui.Field<DataGridView>(dialog, "dataGridViewParameters");
+                    name = grid.Rows[1].Cells[1].Value;
+                    grid.CurrentCell = grid.Rows[1].Cells[4];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "123456";
+                    grid.EndEdit();
+                    Ui.ClickButton(dialog, "Refresh");
+                    shown = grid.Rows[1].Cells[4].Value;
+                    dialog.Close();
+                });
+                Ui.Field<Button>(drive, "buttonParameters").PerformClick();
+                Assert.Equal("Profile velocity", name);
+                // Refresh read the written value back from the drive.
+                Assert.Equal(123456, shown);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void ModuleNodeOpensItsOwnPage()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                OpenOperationPage(main, "SM-DO4");
+                FormDIO_SlaveModule dout = FormMain.frmDIO_SlaveDeviceModule[4, 1];
+                OpenOperationPage(main, "SM-DI4");
+                FormDIO_SlaveModule di = FormMain.frmDIO_SlaveDeviceModule[4, 0];
+                ClickLed(dout, 1);
+                // The coupler's outputs come back on its inputs.
+                Ui.PumpUntil(() => Led(di, "DI_LED", 1).FillColor == Color.ForestGreen);
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// The main window with the stand-in network scanned and started from the toolbar.
+        /// </summary>
+        private static FormMain StartNetwork()
+        {
+            FormMain main = Ui.StartMain();
+            Ui.Scan(main);
+            Ui.Click(main, "toolStripButtonStartNetwork");
+            Ui.Pump(100);
+            Assert.True(FormMain.StartOP);
+            return main;
+        }
+
+        private static void SlaveMenu(FormMain Main, string Node, string Item)
+        {
+            Ui.OpenNodeMenu(Ui.Field<TreeView>(Main, "treeView"), Ui.FindNode(Main, Node));
+            Ui.ClickMenuItem(Main, Item);
+            Ui.Pump(200);
+        }
+
+        private static FormSlaveModule OpenSlaveWindow(FormMain Main, string Node)
+        {
+            SlaveMenu(Main, Node, "toolStripMenuItemSetSlaveParameters");
+            return Application.OpenForms.OfType<FormSlaveModule>().Single();
+        }
+
+        private static void OpenOperationPage(FormMain Main, string Node)
+        {
+            SlaveMenu(Main, Node, "showOperationPageToolStripMenuItem");
+        }
+
+        private static void Tab(Form Form, string Page)
+        {
+            Ui.Field<TabControl>(Form, "tabControl").SelectedTab = Ui.Field<TabPage>(Form, Page);
+            Ui.Pump(50);
+        }
+
+        private static void Set(Form Form, string Box, string Text)
+        {
+            Ui.Field<TextBox>(Form, Box).Text = Text;
+        }
+
+        private static string Text(Form Form, string Box)
+        {
+            return Ui.Field<TextBox>(Form, Box).Text;
+        }
+
+        private static Microsoft.VisualBasic.PowerPacks.OvalShape Led(FormDIO_SlaveModule Page, string Leds, int Channel)
+        {
+            return Ui.Field<Microsoft.VisualBasic.PowerPacks.OvalShape[]>(Page, Leds)[Channel];
+        }
+
+        /// <summary>
+        /// A mouse press on the middle of output LED Channel, which its shape container hands to
+        /// the shape.
+        /// </summary>
+        private static void ClickLed(FormDIO_SlaveModule Page, int Channel)
+        {
+            Microsoft.VisualBasic.PowerPacks.OvalShape led = Led(Page, "DO_LED", Channel);
+            Point p = new Point(led.Left + led.Width / 2, led.Top + led.Height / 2);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(led.Parent, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            Ui.Pump(50);
+        }
+
+        /// <summary>
+        /// Puts Value on the wire at byte Offset of slave Slave's inputs (the stand-in copies the
+        /// output image to the input image).
+        /// </summary>
+        private static void WriteSlaveImage(int Slave, int Offset, byte Value)
+        {
+            MethodInfo rw = typeof(FormMain).Assembly.GetType("Source.VCAT").GetMethod("RWSlaveProcessImage");
+            object ret = rw.Invoke(null, new object[] { FormMain.MasterID, (ushort)Slave, (ushort)1, (ushort)Offset, new byte[] { Value }, (ushort)1 });
+            Assert.Equal(0, ret);
+        }
+    }
+}

@@ -7,18 +7,16 @@ namespace CalteRix.Tests
 {
     public class EniTests
     {
-        static readonly string SampleEni = Path.Combine(FormMain.ProgramPath, "..", "..", "..", "..", "..", "stubs", "eni", "sample_eni.xml");
-
         [Fact]
         public void ImportShowsTheSlavesOfTheFile()
         {
             Ui.Run(() =>
             {
                 FormMain main = Ui.StartMain();
-                Ui.ImportEni(main, Path.GetFullPath(SampleEni));
+                Ui.ImportEni(main, Ui.SampleEni);
                 Assert.Equal("imported 5 slave module(s)", Ui.Status(main));
                 Assert.Equal(new[] { "SD-DI8 (1001)", "SD-DO8 (1002)", "SD-AIO2 (1003)", "SD-DRV402 (1004)", "SD-MC100 (1005)" }, Ui.SlaveNodeTexts(main));
-                Assert.Equal(Path.GetFullPath(SampleEni), new INI_Class().ReadString("ENI", "LastAccessFilePath", ""));
+                Assert.Equal(Ui.SampleEni, new INI_Class().ReadString("ENI", "LastAccessFilePath", ""));
                 main.Close();
             });
         }
@@ -50,7 +48,7 @@ namespace CalteRix.Tests
             Ui.Run(() =>
             {
                 FormMain main = Ui.StartMain();
-                Ui.ImportEni(main, Path.GetFullPath(SampleEni));
+                Ui.ImportEni(main, Ui.SampleEni);
                 main.Close();
                 main = Ui.StartMain();
                 Assert.Empty(Ui.Field<System.Windows.Forms.TreeView>(main, "treeView").Nodes[0].Nodes);

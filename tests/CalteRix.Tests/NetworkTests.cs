@@ -7,16 +7,7 @@ namespace CalteRix.Tests
 {
     public class NetworkTests
     {
-        static readonly string SampleEni = Path.GetFullPath(Path.Combine(FormMain.ProgramPath, "../../../../../stubs/eni/sample_eni.xml"));
-
         static readonly string Running = "STATE_OPERATIONAL" + string.Concat(Enumerable.Repeat(" ECM_STA_OPERATION", 5));
-
-        static void Import(FormMain Main)
-        {
-            Ui.AnswerFile(SampleEni);
-            Ui.Click(Main, "ImportENIToolStripMenuItem");
-            Ui.Pump(300);
-        }
 
         /// <summary>
         /// Waits until timerCheckStatus shows Text in the status bar.
@@ -25,35 +16,6 @@ namespace CalteRix.Tests
         {
             ToolStripStatusLabel label = Ui.Field<ToolStripStatusLabel>(Main, "toolStripStatusLabelSlavesStateMachine");
             Ui.PumpUntil(() => label.Text == Text);
-        }
-
-        /// <summary>
-        /// Opens the card node's menu and clicks ItemName in it.
-        /// </summary>
-        static void CardMenu(FormMain Main, string ItemName)
-        {
-            Ui.OpenNodeMenu(Ui.Field<TreeView>(Main, "treeView"), Ui.FindNode(Main, "VCAT"));
-            Ui.ClickMenuItem(Main, ItemName);
-            Ui.Pump(200);
-        }
-
-        static void ShowTab(Form Form, string PageName)
-        {
-            TabControl tabs = Ui.Field<TabControl>(Form, "tabControl");
-            TabPage page = Ui.Field<TabPage>(Form, PageName);
-            Assert.Contains(page, tabs.TabPages.Cast<TabPage>());
-            tabs.SelectedTab = page;
-            Ui.Pump(50);
-        }
-
-        static string Text(Form Form, string Name)
-        {
-            return Ui.Field<Control>(Form, Name).Text;
-        }
-
-        static void SetText(Form Form, string Name, string Text)
-        {
-            Ui.Field<Control>(Form, Name).Text = Text;
         }
 
         [Fact]
@@ -76,7 +38,7 @@ namespace CalteRix.Tests
             Ui.Run(() =>
             {
                 FormMain main = Ui.StartMain();
-                Import(main);
+                Ui.ImportEni(main, Ui.SampleEni);
                 Ui.Click(main, "toolStripButtonStartNetwork");
                 Assert.True(FormMain.StartOP);
                 WaitForState(main, Running);
@@ -123,7 +85,7 @@ namespace CalteRix.Tests
                 Ui.Scan(main);
                 ToolStripItem start = Ui.Field<ToolStripItem>(main, "toolStripMenuItemStartNetwork");
                 ToolStripItem stop = Ui.Field<ToolStripItem>(main, "ToolStripMenuItemStopNetwork");
-                CardMenu(main, "toolStripMenuItemStartNetwork");
+                Ui.NodeMenu(main, "VCAT", "toolStripMenuItemStartNetwork");
                 Assert.True(FormMain.StartOP);
                 Ui.OpenNodeMenu(Ui.Field<TreeView>(main, "treeView"), Ui.FindNode(main, "VCAT"));
                 Assert.False(start.Enabled);
@@ -147,37 +109,37 @@ namespace CalteRix.Tests
             Ui.Run(() =>
             {
                 FormMain main = Ui.StartMain();
-                Import(main);
+                Ui.ImportEni(main, Ui.SampleEni);
                 Ui.Click(main, "toolStripButtonStartNetwork");
-                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemSetMasterParameters");
                 FormNIC nic = FormMain.frmNIC[0];
-                Assert.Equal("eth-sim0", Text(nic, "textBoxPhyNICName"));
-                Assert.Equal("025643415400", Text(nic, "textBoxPhyNIC_MAC_Address"));
-                ShowTab(nic, "tabPageMasterInfo");
-                Assert.Equal("VCAT Stand-in Ethernet Adapter 0", Text(nic, "textBoxMasterName"));
-                Assert.Equal("025643415400", Text(nic, "textBoxMasterSource"));
-                Assert.Equal("ffffffffffff", Text(nic, "textBoxMasterDestination"));
-                Assert.Equal("88a4", Text(nic, "textBoxMasterEtherType"));
-                ShowTab(nic, "tabPageMasterMailBox");
-                Assert.Equal("150994944", Text(nic, "textBoxMailBoxStartSddr"));
-                Assert.NotEqual("", Text(nic, "textBoxMailBoxCnt"));
-                ShowTab(nic, "tabPageCyclic");
-                SetText(nic, "textBoxCycleTime", "2000");
+                Assert.Equal("eth-sim0", Ui.Text(nic, "textBoxPhyNICName"));
+                Assert.Equal("025643415400", Ui.Text(nic, "textBoxPhyNIC_MAC_Address"));
+                Ui.ShowTab(nic, "tabPageMasterInfo");
+                Assert.Equal("VCAT Stand-in Ethernet Adapter 0", Ui.Text(nic, "textBoxMasterName"));
+                Assert.Equal("025643415400", Ui.Text(nic, "textBoxMasterSource"));
+                Assert.Equal("ffffffffffff", Ui.Text(nic, "textBoxMasterDestination"));
+                Assert.Equal("88a4", Ui.Text(nic, "textBoxMasterEtherType"));
+                Ui.ShowTab(nic, "tabPageMasterMailBox");
+                Assert.Equal("150994944", Ui.Text(nic, "textBoxMailBoxStartSddr"));
+                Assert.NotEqual("", Ui.Text(nic, "textBoxMailBoxCnt"));
+                Ui.ShowTab(nic, "tabPageCyclic");
+                Ui.SetText(nic, "textBoxCycleTime", "2000");
                 nic.Close();
-                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
-                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemSetMasterParameters");
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemSetMasterParameters");
                 Assert.Single(Application.OpenForms.OfType<FormNIC>());
                 nic = FormMain.frmNIC[0];
-                Assert.Equal("2000", Text(nic, "textBoxCycleTime"));
+                Assert.Equal("2000", Ui.Text(nic, "textBoxCycleTime"));
                 // MasterCycInfo outlives the test: closing the window writes this back.
-                SetText(nic, "textBoxCycleTime", "0");
-                ShowTab(nic, "tabPageRtInfo");
+                Ui.SetText(nic, "textBoxCycleTime", "0");
+                Ui.ShowTab(nic, "tabPageRtInfo");
                 Ui.Field<ComboBox>(nic, "comboBoxRT_InfoSlaveIndex").SelectedIndex = 2;
-                Assert.Equal("1003", Text(nic, "textBoxRT_InfoCfgAddr"));
-                Assert.Equal("1003", Text(nic, "textBoxRT_SerialNo"));
-                Assert.Equal("4", Text(nic, "textBoxRT_InfoCurrState"));
-                Assert.Equal("5", Text(nic, "textBoxRT_InfoMasterSlaveCnt"));
-                Assert.NotEqual("0", Text(nic, "textBoxRT_InfoFrameRecvCnt"));
+                Assert.Equal("1003", Ui.Text(nic, "textBoxRT_InfoCfgAddr"));
+                Assert.Equal("1003", Ui.Text(nic, "textBoxRT_SerialNo"));
+                Assert.Equal("4", Ui.Text(nic, "textBoxRT_InfoCurrState"));
+                Assert.Equal("5", Ui.Text(nic, "textBoxRT_InfoMasterSlaveCnt"));
+                Assert.NotEqual("0", Ui.Text(nic, "textBoxRT_InfoFrameRecvCnt"));
                 main.Close();
             });
         }
@@ -194,45 +156,45 @@ namespace CalteRix.Tests
             {
                 FormMain main = Ui.StartMain();
                 Ui.Scan(main);
-                CardMenu(main, "ToolStripMenuItemSetMasterParameters");
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemSetMasterParameters");
                 FormNIC nic = FormMain.frmNIC[0];
-                ShowTab(nic, "tabPageProcessImg");
+                Ui.ShowTab(nic, "tabPageProcessImg");
                 Ui.Answer(Ui.IsMessageBox, "OK");
                 Ui.ClickButton(nic, "Start");
                 Assert.Contains("please start network first!", Ui.Answered.Last());
 
                 Ui.Click(main, "toolStripButtonStartNetwork");
-                SetText(nic, "textBoxProcessImageWriteDataSize", "2");
-                SetText(nic, "textBoxProcessImageWriteOffset", "0x10");
-                SetText(nic, "textBoxProcessImageWriteData", "0x12 0xab");
+                Ui.SetText(nic, "textBoxProcessImageWriteDataSize", "2");
+                Ui.SetText(nic, "textBoxProcessImageWriteOffset", "0x10");
+                Ui.SetText(nic, "textBoxProcessImageWriteData", "0x12 0xab");
                 Ui.ClickButton(nic, "Write");
-                Assert.Equal("->Write OK!", Text(nic, "textBoxProcessImageWriteResult"));
-                SetText(nic, "textBoxProcessImageReadDataSize", "4");
-                SetText(nic, "textBoxProcessImageReadOffset", "15");
+                Assert.Equal("->Write OK!", Ui.Text(nic, "textBoxProcessImageWriteResult"));
+                Ui.SetText(nic, "textBoxProcessImageReadDataSize", "4");
+                Ui.SetText(nic, "textBoxProcessImageReadOffset", "15");
                 Ui.ClickButton(nic, "Start");
-                Ui.PumpUntil(() => Text(nic, "textBoxProcessImageReadData").StartsWith("00 12 ab 00"));
+                Ui.PumpUntil(() => Ui.Text(nic, "textBoxProcessImageReadData").StartsWith("00 12 ab 00"));
                 Ui.ClickButton(nic, "Stop");
 
-                ShowTab(nic, "tabPageDatagram");
-                SetText(nic, "textBoxDataGramCmd", "4");
-                SetText(nic, "textBoxDataGramAdp", "2");
-                SetText(nic, "textBoxDataGramAdo", "304");
-                SetText(nic, "textBoxDataGramData", "0000");
+                Ui.ShowTab(nic, "tabPageDatagram");
+                Ui.SetText(nic, "textBoxDataGramCmd", "4");
+                Ui.SetText(nic, "textBoxDataGramAdp", "2");
+                Ui.SetText(nic, "textBoxDataGramAdo", "304");
+                Ui.SetText(nic, "textBoxDataGramData", "0000");
                 Ui.Field<Button>(nic, "buttonSetDataGram").PerformClick();
-                Assert.Equal("OK!", Text(nic, "textBoxDataGramSetResult"));
-                Assert.Equal("0800", Text(nic, "textBoxDataGramRtnData"));
-                Assert.Equal("1", Text(nic, "textBoxDataGramWorkingCnt"));
+                Assert.Equal("OK!", Ui.Text(nic, "textBoxDataGramSetResult"));
+                Assert.Equal("0800", Ui.Text(nic, "textBoxDataGramRtnData"));
+                Assert.Equal("1", Ui.Text(nic, "textBoxDataGramWorkingCnt"));
 
-                ShowTab(nic, "tabPageParameters");
-                Assert.Equal("1000", Text(nic, "textBoxParameterCyclicTime"));
-                Assert.Equal("EtherCAT", Text(nic, "comboBoxFrameType"));
-                SetText(nic, "textBoxParameterCyclicTime", "500");
+                Ui.ShowTab(nic, "tabPageParameters");
+                Assert.Equal("1000", Ui.Text(nic, "textBoxParameterCyclicTime"));
+                Assert.Equal("EtherCAT", Ui.Text(nic, "comboBoxFrameType"));
+                Ui.SetText(nic, "textBoxParameterCyclicTime", "500");
                 Ui.Field<ComboBox>(nic, "comboBoxFrameType").SelectedIndex = 0;
                 Ui.Field<Button>(nic, "buttonParametersSet").PerformClick();
-                Assert.Equal("500", Text(nic, "textBoxParameterCyclicTime"));
-                Assert.Equal("UDP", Text(nic, "comboBoxFrameType"));
+                Assert.Equal("500", Ui.Text(nic, "textBoxParameterCyclicTime"));
+                Assert.Equal("UDP", Ui.Text(nic, "comboBoxFrameType"));
                 // The driver keeps its parameters for the next test.
-                SetText(nic, "textBoxParameterCyclicTime", "1000");
+                Ui.SetText(nic, "textBoxParameterCyclicTime", "1000");
                 Ui.Field<ComboBox>(nic, "comboBoxFrameType").SelectedIndex = 1;
                 Ui.Field<Button>(nic, "buttonParametersSet").PerformClick();
                 main.Close();
@@ -245,9 +207,9 @@ namespace CalteRix.Tests
             Ui.Run(() =>
             {
                 FormMain main = Ui.StartMain();
-                Import(main);
+                Ui.ImportEni(main, Ui.SampleEni);
                 Ui.Click(main, "toolStripButtonStartNetwork");
-                CardMenu(main, "ToolStripMenuItemNetworkQuilityMonitor");
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemNetworkQuilityMonitor");
                 Form monitor = FormMain.frmNetworkQuilityMonitor;
                 Ui.ClickButton(monitor, "Start Send");
                 Ui.Pump(300);

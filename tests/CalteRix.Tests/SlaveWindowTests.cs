@@ -20,47 +20,47 @@ namespace CalteRix.Tests
                 FormMain main = StartNetwork();
                 FormSlaveModule form = OpenSlaveWindow(main, "SD-DRV402");
 
-                Tab(form, "tabPageSDO");
-                Set(form, "textBoxSDO_WriteIndex", "2000");
-                Set(form, "textBoxSDO_WriteSubIndex", "2");
-                Set(form, "textBoxSDO_WriteDataLength", "4");
-                Set(form, "textBoxSDO_WriteData", "0x11 0x22 0x33 0x44");
+                Ui.ShowTab(form, "tabPageSDO");
+                Ui.SetText(form, "textBoxSDO_WriteIndex", "2000");
+                Ui.SetText(form, "textBoxSDO_WriteSubIndex", "2");
+                Ui.SetText(form, "textBoxSDO_WriteDataLength", "4");
+                Ui.SetText(form, "textBoxSDO_WriteData", "0x11 0x22 0x33 0x44");
                 Ui.Field<Button>(form, "buttonSDO_Write").PerformClick();
-                Set(form, "textBoxSDO_Read_Index", "2000");
-                Set(form, "textBoxSDO_Read_SubIndex", "2");
-                Set(form, "textBoxSDO_ReadDataLength", "4");
+                Ui.SetText(form, "textBoxSDO_Read_Index", "2000");
+                Ui.SetText(form, "textBoxSDO_Read_SubIndex", "2");
+                Ui.SetText(form, "textBoxSDO_ReadDataLength", "4");
                 Ui.Field<Button>(form, "buttonSDO_Read").PerformClick();
-                Assert.Equal("11 22 33 44", Text(form, "textBoxSDO_ReadData").Trim());
-                Assert.Equal("0", Text(form, "textBoxSDO_ReadAbortCode"));
+                Assert.Equal("11 22 33 44", Ui.Text(form, "textBoxSDO_ReadData").Trim());
+                Assert.Equal("0", Ui.Text(form, "textBoxSDO_ReadAbortCode"));
 
-                Tab(form, "tabPageLocalMemory");
-                Set(form, "textBoxLocalMemorySetOffset", "0x0F80");
-                Set(form, "textBoxLocalMemorySetDataSize", "2");
-                Set(form, "textBoxLocalMemorySetData", "0x5A 0xC3");
+                Ui.ShowTab(form, "tabPageLocalMemory");
+                Ui.SetText(form, "textBoxLocalMemorySetOffset", "0x0F80");
+                Ui.SetText(form, "textBoxLocalMemorySetDataSize", "2");
+                Ui.SetText(form, "textBoxLocalMemorySetData", "0x5A 0xC3");
                 Ui.Field<Button>(form, "buttonLocalMemorySet").PerformClick();
-                Assert.Equal("->Set OK!", Text(form, "textBoxLocalMemorySetResult"));
-                Set(form, "textBoxLocalMemoryGetOffset", "0x0F80");
-                Set(form, "textBoxLocalMemoryGetDataSize", "2");
+                Assert.Equal("->Set OK!", Ui.Text(form, "textBoxLocalMemorySetResult"));
+                Ui.SetText(form, "textBoxLocalMemoryGetOffset", "0x0F80");
+                Ui.SetText(form, "textBoxLocalMemoryGetDataSize", "2");
                 Ui.Field<Button>(form, "buttonLocalMemoryGet").PerformClick();
-                Assert.Equal("0x5A 0xC3", Text(form, "textBoxLocalMemoryGetData").Trim());
+                Assert.Equal("0x5A 0xC3", Ui.Text(form, "textBoxLocalMemoryGetData").Trim());
 
-                Tab(form, "tabPageEEPROM");
+                Ui.ShowTab(form, "tabPageEEPROM");
                 // Words 8 and 9 hold the vendor id, 10 and 11 the product code.
-                Set(form, "textBoxEEPROM_OffsetGet", "8");
+                Ui.SetText(form, "textBoxEEPROM_OffsetGet", "8");
                 Ui.Field<Button>(form, "buttonEEPROM_Get").PerformClick();
-                Assert.Equal("0x00000C7A", Text(form, "textBoxEEPROM_GetDataL").Trim());
-                Assert.Equal("0x00014001", Text(form, "textBoxEEPROM_GetDataH").Trim());
+                Assert.Equal("0x00000C7A", Ui.Text(form, "textBoxEEPROM_GetDataL").Trim());
+                Assert.Equal("0x00014001", Ui.Text(form, "textBoxEEPROM_GetDataH").Trim());
 
-                Tab(form, "tabPageProcessImage");
-                Set(form, "textBoxProcessImageWriteOffset", "5");
-                Set(form, "textBoxProcessImageWriteDataSize", "2");
-                Set(form, "textBoxProcessImageWriteData", "0xA5 0x3C");
+                Ui.ShowTab(form, "tabPageProcessImage");
+                Ui.SetText(form, "textBoxProcessImageWriteOffset", "5");
+                Ui.SetText(form, "textBoxProcessImageWriteDataSize", "2");
+                Ui.SetText(form, "textBoxProcessImageWriteData", "0xA5 0x3C");
                 Ui.Field<Button>(form, "buttonProcessImageWrite").PerformClick();
-                Assert.Equal("->Write OK!", Text(form, "textBoxProcessImageWriteResult"));
-                Set(form, "textBoxProcessImageReadOffset", "5");
-                Set(form, "textBoxProcessImageReadDataSize", "2");
+                Assert.Equal("->Write OK!", Ui.Text(form, "textBoxProcessImageWriteResult"));
+                Ui.SetText(form, "textBoxProcessImageReadOffset", "5");
+                Ui.SetText(form, "textBoxProcessImageReadDataSize", "2");
                 Ui.Field<Button>(form, "buttonProcessImageStartRead").PerformClick();
-                Ui.PumpUntil(() => Text(form, "textBoxProcessImageReadData").Trim() == "a5 3c");
+                Ui.PumpUntil(() => Ui.Text(form, "textBoxProcessImageReadData").Trim() == "a5 3c");
                 main.Close();
             });
         }
@@ -72,13 +72,13 @@ namespace CalteRix.Tests
             {
                 FormMain main = StartNetwork();
                 FormSlaveModule form = OpenSlaveWindow(main, "SD-DI8");
-                Tab(form, "tabPageSDO");
-                Set(form, "textBoxSDO_Read_Index", "3000");
+                Ui.ShowTab(form, "tabPageSDO");
+                Ui.SetText(form, "textBoxSDO_Read_Index", "3000");
                 Ui.Answer(Ui.IsMessageBox, "OK");
                 Ui.Field<Button>(form, "buttonSDO_Read").PerformClick();
                 Assert.Contains("NexECM->read sdo", Ui.Answered.Last());
                 // 0x06020000: the object does not exist in the dictionary.
-                Assert.Equal("100794368", Text(form, "textBoxSDO_ReadAbortCode"));
+                Assert.Equal("100794368", Ui.Text(form, "textBoxSDO_ReadAbortCode"));
                 Assert.True(form.Visible);
                 main.Close();
             });
@@ -149,7 +149,7 @@ namespace CalteRix.Tests
                 }
                 Ui.Field<Button>(drive, "buttonStop").PerformClick();
 
-                Tab(drive, "tabPageCoE");
+                Ui.ShowTab(drive, "tabPageCoE");
                 DataGridView objects = Ui.Field<DataGridView>(drive, "dataGridViewObjects");
                 DataGridViewRow record = objects.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "0x2000");
                 Assert.Equal("Motion settings", record.Cells[1].Value);
@@ -205,38 +205,15 @@ namespace CalteRix.Tests
             return main;
         }
 
-        private static void SlaveMenu(FormMain Main, string Node, string Item)
-        {
-            Ui.OpenNodeMenu(Ui.Field<TreeView>(Main, "treeView"), Ui.FindNode(Main, Node));
-            Ui.ClickMenuItem(Main, Item);
-            Ui.Pump(200);
-        }
-
         private static FormSlaveModule OpenSlaveWindow(FormMain Main, string Node)
         {
-            SlaveMenu(Main, Node, "toolStripMenuItemSetSlaveParameters");
+            Ui.NodeMenu(Main, Node, "toolStripMenuItemSetSlaveParameters");
             return Application.OpenForms.OfType<FormSlaveModule>().Single();
         }
 
         private static void OpenOperationPage(FormMain Main, string Node)
         {
-            SlaveMenu(Main, Node, "showOperationPageToolStripMenuItem");
-        }
-
-        private static void Tab(Form Form, string Page)
-        {
-            Ui.Field<TabControl>(Form, "tabControl").SelectedTab = Ui.Field<TabPage>(Form, Page);
-            Ui.Pump(50);
-        }
-
-        private static void Set(Form Form, string Box, string Text)
-        {
-            Ui.Field<TextBox>(Form, Box).Text = Text;
-        }
-
-        private static string Text(Form Form, string Box)
-        {
-            return Ui.Field<TextBox>(Form, Box).Text;
+            Ui.NodeMenu(Main, Node, "showOperationPageToolStripMenuItem");
         }
 
         private static Microsoft.VisualBasic.PowerPacks.OvalShape Led(FormDIO_SlaveModule Page, string Leds, int Channel)

@@ -82,9 +82,7 @@ namespace CalteRix.Tests
             {
                 FormMain main = Ui.StartMain();
                 Ui.Scan(main);
-                Ui.OpenNodeMenu(Ui.Field<TreeView>(main, "treeView"), Ui.FindNode(main, "VCAT"));
-                Ui.ClickMenuItem(main, "ToolStripMenuItemNetworkQuilityMonitor");
-                Ui.Pump(200);
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemNetworkQuilityMonitor");
                 Form monitor = FormMain.frmNetworkQuilityMonitor;
                 Assert.True(monitor.Visible);
                 Ui.Click(main, "exitToolStripMenuItem");

@@ -209,6 +209,37 @@ namespace CalteRix.Tests
             return System.IO.Path.Combine(FormMain.ProgramPath, "Data", Name);
         }
 
+        public static readonly string SampleEni = System.IO.Path.GetFullPath(System.IO.Path.Combine(FormMain.ProgramPath, "../../../../../stubs/eni/sample_eni.xml"));
+
+        /// <summary>
+        /// Opens Node's menu as a right click does and clicks ItemName in it.
+        /// </summary>
+        public static void NodeMenu(FormMain Main, string Node, string ItemName)
+        {
+            OpenNodeMenu(Field<TreeView>(Main, "treeView"), FindNode(Main, Node));
+            ClickMenuItem(Main, ItemName);
+            Pump(200);
+        }
+
+        public static void ShowTab(Form Form, string PageName)
+        {
+            TabControl tabs = Field<TabControl>(Form, "tabControl");
+            TabPage page = Field<TabPage>(Form, PageName);
+            Assert.Contains(page, tabs.TabPages.Cast<TabPage>());
+            tabs.SelectedTab = page;
+            Pump(50);
+        }
+
+        public static string Text(Form Form, string Name)
+        {
+            return Field<Control>(Form, Name).Text;
+        }
+
+        public static void SetText(Form Form, string Name, string Text)
+        {
+            Field<Control>(Form, Name).Text = Text;
+        }
+
         public static bool IsMessageBox(Form Form)
         {
             return Form.GetType().Name == "MessageBoxForm";

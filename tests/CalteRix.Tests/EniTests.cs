@@ -71,6 +71,8 @@ namespace CalteRix.Tests
                 Assert.Empty(Ui.Field<System.Windows.Forms.TreeView>(main, "treeView").Nodes[0].Nodes);
                 main.Close();
             });
+            // The message is also written to the message log.
+            Assert.EndsWith(" neni->parser XML PARSE FAILED!", File.ReadAllLines(FormMain.ErrMsgLogFilePath).Last());
         }
 
         /// <summary>

@@ -2,7 +2,7 @@
  * nexcoemotion.c - stand-in for the CiA402 motion library (NexCoeMotion.dll).
  *
  * Written for this project (CalteRix under Mono on Linux) from its one caller,
- * src/IxlaRix/Coe402Motion_TaskThread.cs, and shared/gaps/native.md §6; it is
+ * src/IxlaRix/Coe402Motion_TaskThread.cs; it is
  * not the vendor's library and copies none of its code. A plain stand-in: it
  * keeps a simulated position per axis and lets a point-to-point move take a
  * time that follows from its parameters. It is not a motion profile generator.

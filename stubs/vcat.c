@@ -3,7 +3,7 @@
  * behind it: the network cards and the line of slaves on the wire.
  *
  * Written for this project (CalteRix under Mono on Linux) from the managed
- * callers in src/ and the notes in shared/gaps/native.md; it is not the
+ * callers in src/; it is not the
  * vendor's driver and copies none of its code. It is a plain stand-in, not a
  * simulator of EtherCAT timing: state is kept in memory between calls and
  * every happy path returns 0.
@@ -129,7 +129,7 @@
 #define REG_AL_STATUS     0x0130
 #define REG_AL_CODE       0x0134
 
-/* ---- marshalled structs (native.md §1.8) -------------------------------- */
+/* ---- marshalled structs (the layouts the managed declarations give) ------ */
 #pragma pack(push, 1)
 typedef struct { char Name[128]; char Description[128]; uint8_t Mac[6]; } NICI;   /* 262 */
 #pragma pack(pop)

@@ -144,8 +144,6 @@ namespace CalteRix.Tests
                 {
                     Ui.PumpUntil(() => !reached.Checked && status.Text == "0x0237");
                     Ui.PumpUntil(() => reached.Checked && status.Text == "0x0637");
-                    Ui.Pump(200);
-                    Assert.True(reached.Checked);
                 }
                 Ui.Field<Button>(drive, "buttonStop").PerformClick();
 

@@ -849,6 +849,13 @@ namespace CalteRix {
         }
 
         /// <summary>
+        /// Bits of process data the PDOs' entries take, padding included.
+        /// </summary>
+        static int BitLength(Pdo[] Pdos) {
+            return Pdos.Sum(pdo => pdo.Entry.Sum(entry => entry.BitLen));
+        }
+
+        /// <summary>
         /// Hex text of Data, two digits a byte in the given order.
         /// </summary>
         static string HexString(params byte[] Data) {
@@ -936,8 +943,8 @@ namespace CalteRix {
                     rxPdos[j] = rxPdos[j].Concat(DeviceModule_Info[j, k].RxPdo).ToArray();
                     txPdos[j] = txPdos[j].Concat(DeviceModule_Info[j, k].TxPdo).ToArray();
                 }
-                int outBits = rxPdos[j].Sum(pdo => pdo.Entry.Sum(entry => entry.BitLen));
-                int inBits = txPdos[j].Sum(pdo => pdo.Entry.Sum(entry => entry.BitLen));
+                int outBits = BitLength(rxPdos[j]);
+                int inBits = BitLength(txPdos[j]);
                 outByte[j] = MasterProcessImage_Output_ByteSize;
                 inByte[j] = MasterProcessImage_Input_ByteSize;
                 MasterProcessImage_Output_ByteSize += (outBits + 7) / 8;
@@ -962,8 +969,8 @@ namespace CalteRix {
             for (int j = 0; j < slaveCnt; j++) {
                 ref DIO_SlaveModuleInfo info = ref DIO_Info[nic, j];
                 int physAddr = ENI_InputSlaveInfoEx[j].PhysAddr;
-                int outBits = rxPdos[j].Sum(pdo => pdo.Entry.Sum(entry => entry.BitLen));
-                int inBits = txPdos[j].Sum(pdo => pdo.Entry.Sum(entry => entry.BitLen));
+                int outBits = BitLength(rxPdos[j]);
+                int inBits = BitLength(txPdos[j]);
 
                 ExportVariableName[j] = String.Format("{0} ({1})", ENI_InputSlaveInfoEx[j].Name, physAddr);
                 ExportProcessImageLogicalAddress[j] = (ulong)((outBits > 0) ? FmmuOutputLogicalStartAddr + outByte[j] : FmmuInputLogicalStartAddr + inByte[j]);
@@ -976,7 +983,7 @@ namespace CalteRix {
                 for (int k = 0; k < info.SyncManagerCnt; k++) {
                     ref SyncManager sm = ref info.Sm[k];
                     Pdo[] smPdos = rxPdos[j].Concat(txPdos[j]).Where(pdo => pdo.Sm == k).ToArray();
-                    int size = (smPdos.Length > 0) ? (smPdos.Sum(pdo => pdo.Entry.Sum(entry => entry.BitLen)) + 7) / 8 : sm.DefaultSize;
+                    int size = (smPdos.Length > 0) ? (BitLength(smPdos) + 7) / 8 : sm.DefaultSize;
                     byte typeCode = (byte)Array.IndexOf(new string[] { "MBoxOut", "MBoxIn", "Outputs", "Inputs" }, sm.Type);
                     ecxp.neni_setSlave_ProcessData_sm(k, typeCode, size, size, size, sm.StartAddress, sm.ControlByte, sm.Enable, 0,
                         smPdos.Select(pdo => pdo.Index).ToArray(), smPdos.Length);

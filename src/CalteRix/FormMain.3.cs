@@ -531,6 +531,8 @@ namespace CalteRix
 				{
 					return;
 				}
+				// An imported slave has no modules; a count left by an earlier scan would add them.
+				DIO_Info[ENI_NIC_Index, ii].CouplerModulerCnt = 0;
 				BuildTreeViewDeviceNode(ENI_NIC_Index, ii, DeviceType.ToString(), Name.ToString());
 			}
 			TV.ExpandAll();

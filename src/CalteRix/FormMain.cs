@@ -256,6 +256,8 @@ namespace CalteRix {
             SelectMasterMode(DriverMode);
             GetNIC_Information();
             NewCompoments(NICAvailableNum);
+            ProcessReturnCodeMsg(API_Type.NexECM, VCAT.GetParameter(MasterID, (UInt16)VCAT.NEC_PARA_S_ECM_CYCLETIMEUS, ref MasterCycleTime), "NexECM->get parameters ");
+            MasterCycInfo.CycleTime = (int)MasterCycleTime;
 
             ESI_Path = Path.Combine(ProgramPath, "ESI");
             Read_ESI_Files();
@@ -350,6 +352,7 @@ namespace CalteRix {
         /// </summary>
         public static void NewCompoments(int NicCnt) {
             SlaveCnt = new int[NicCnt];
+            TreeViewSlaveCnt = 0;
             DIO_Info = new DIO_SlaveModuleInfo[NicCnt, 64];
             DeviceModule_Info = new DIO_SlaveDeviceModuleInfo[64, 64];
             Layer2_NIC_DeviceTreeNode = new TreeNode[NicCnt];
@@ -856,6 +859,23 @@ namespace CalteRix {
         }
 
         /// <summary>
+        /// Copies of the PDOs of the module in Slot: the PDO indexes moved by Slot times the device's
+        /// SlotPdoIncrement, the entry indexes (not padding's 0) by Slot times its SlotIndexIncrement,
+        /// and the names led by the module's number, so equal modules give distinct PDOs and variables.
+        /// </summary>
+        static Pdo[] SlotPdos(Pdo[] Pdos, int Slot, Slots Slots) {
+            return Pdos.Select(pdo => {
+                pdo.Index += Slot * Slots.SlotPdoIncrement;
+                pdo.PdoName = "Module " + (Slot + 1).ToString() + "." + pdo.PdoName;
+                pdo.Entry = pdo.Entry.Select(entry => {
+                    entry.Index += (entry.Index != 0) ? Slot * Slots.SlotIndexIncrement : 0;
+                    return entry;
+                }).ToArray();
+                return pdo;
+            }).ToArray();
+        }
+
+        /// <summary>
         /// Hex text of Data, two digits a byte in the given order.
         /// </summary>
         static string HexString(params byte[] Data) {
@@ -940,8 +960,8 @@ namespace CalteRix {
                 rxPdos[j] = DIO_Info[nic, j].RxPdo;
                 txPdos[j] = DIO_Info[nic, j].TxPdo;
                 for (int k = 0; k < DIO_Info[nic, j].CouplerModulerCnt; k++) {
-                    rxPdos[j] = rxPdos[j].Concat(DeviceModule_Info[j, k].RxPdo).ToArray();
-                    txPdos[j] = txPdos[j].Concat(DeviceModule_Info[j, k].TxPdo).ToArray();
+                    rxPdos[j] = rxPdos[j].Concat(SlotPdos(DeviceModule_Info[j, k].RxPdo, k, DIO_Info[nic, j].Slots)).ToArray();
+                    txPdos[j] = txPdos[j].Concat(SlotPdos(DeviceModule_Info[j, k].TxPdo, k, DIO_Info[nic, j].Slots)).ToArray();
                 }
                 int outBits = BitLength(rxPdos[j]);
                 int inBits = BitLength(txPdos[j]);

@@ -37,8 +37,13 @@ namespace CalteRix.Tests
                 Ui.ImportEni(main, file);
                 Assert.Equal(scanned, Ui.SlaveNodeTexts(main));
                 Assert.Equal(identities, FormMain.ENI_InputSlaveInfoEx.Select(s => new { s.Name, s.PhysAddr, s.VendorId, s.ProductCode, s.RevisionNo, s.SerialNo }).ToArray());
+                // The imported coupler has no modules, so the scan's module PDOs are not exported.
+                File.Delete(file);
+                Ui.AnswerFile(file);
+                Ui.Click(main, "exportENIToolStripMenuItem");
                 main.Close();
             });
+            Assert.Empty(XDocument.Load(file).Root.Element("Config").Elements("Slave").ElementAt(4).Descendants("RxPdo"));
             File.Delete(file);
         }
 
@@ -115,6 +120,10 @@ namespace CalteRix.Tests
             XElement variable = config.Element("ProcessImage").Element("Inputs").Elements("Variable")
                 .First(v => v.Element("Name").Value.StartsWith("SD-DRV402 (3).") && v.Element("Name").Value.EndsWith("Position actual value"));
             Assert.Equal(56, Value(variable, "BitOffs"));
+            // The coupler's second module is moved by the slot increments (16 PDOs, 1 index).
+            XElement modulePdo = slaves[4].Descendants("RxPdo").Single();
+            Assert.Equal("#x1610", modulePdo.Element("Index").Value);
+            Assert.Equal("#x7001", modulePdo.Element("Entry").Element("Index").Value);
         }
 
         [Fact]
@@ -129,6 +138,7 @@ namespace CalteRix.Tests
             Assert.Equal(12, Value(cmd, "Cnt"));
             // Three slaves have a mailbox, one state bit each.
             Assert.Equal(3, Value(config, "Master/MailboxStates/Count"));
+            Assert.Equal(1000, Value(config, "Cyclic/CycleTime"));
         }
     }
 }

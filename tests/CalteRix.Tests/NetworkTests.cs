@@ -124,6 +124,8 @@ namespace CalteRix.Tests
                 Assert.Equal("150994944", Ui.Text(nic, "textBoxMailBoxStartSddr"));
                 Assert.NotEqual("", Ui.Text(nic, "textBoxMailBoxCnt"));
                 Ui.ShowTab(nic, "tabPageCyclic");
+                // The cyclic data starts from the driver's cycle time.
+                Assert.Equal("1000", Ui.Text(nic, "textBoxCycleTime"));
                 Ui.SetText(nic, "textBoxCycleTime", "2000");
                 nic.Close();
                 Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemSetMasterParameters");
@@ -131,8 +133,6 @@ namespace CalteRix.Tests
                 Assert.Single(Application.OpenForms.OfType<FormNIC>());
                 nic = FormMain.frmNIC[0];
                 Assert.Equal("2000", Ui.Text(nic, "textBoxCycleTime"));
-                // MasterCycInfo outlives the test: closing the window writes this back.
-                Ui.SetText(nic, "textBoxCycleTime", "0");
                 Ui.ShowTab(nic, "tabPageRtInfo");
                 Ui.Field<ComboBox>(nic, "comboBoxRT_InfoSlaveIndex").SelectedIndex = 2;
                 Assert.Equal("1003", Ui.Text(nic, "textBoxRT_InfoCfgAddr"));

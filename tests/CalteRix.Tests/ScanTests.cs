@@ -31,12 +31,15 @@ namespace CalteRix.Tests
             Ui.Run(() =>
             {
                 FormMain main = Ui.StartMain();
+                Ui.Scan(main);
                 Ui.OpenNodeMenu(Ui.Field<TreeView>(main, "treeView"), Ui.FindNode(main, "EtherCat Master"));
                 Ui.Scan(main, form =>
                 {
                     CheckedListBox cards = Ui.Field<CheckedListBox>(form, "checkedListBox");
                     for (int i = 0; i < cards.Items.Count; i++) cards.SetItemChecked(i, false);
                 }, "ToolStripMenuItemScanNIC");
+                // The temporary ENI the scan asks for is written with none of the earlier slaves.
+                Ui.PumpUntil(() => !FormMain.ExportTempXml);
                 Assert.Equal("no slave module found!", Ui.Status(main));
                 Assert.Empty(Ui.Field<TreeView>(main, "treeView").Nodes[0].Nodes);
                 main.Close();

@@ -249,9 +249,9 @@ namespace CalteRix
                     mesg = mesg + (string.Format("{0:x2}", value[k])); // hex
                 }
 
-                // The result is always 0 to 65535, because nothing here sign-extends it. With
-                // AI_Scale 1000, 2500 shows as 2.5 V.
-                data = int.Parse(mesg, System.Globalization.NumberStyles.AllowHexSpecifier);
+                // The four digits are a 16-bit INT, so "fb50" is -1200. With AI_Scale 1000, 2500
+                // shows as 2.5 V and -1200 as -1.2 V.
+                data = short.Parse(mesg, System.Globalization.NumberStyles.AllowHexSpecifier);
                 textboxAI_Value[ch].Text = String.Format("{0:0.0 V}", (double)data / (double)AI_Scale);
                 // This moves to the next channel's two bytes.
                 offsetbyte = (UInt16)(offsetbyte + (UInt16)size);

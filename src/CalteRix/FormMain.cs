@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -457,6 +458,11 @@ namespace CalteRix {
             } else if (sender == ToolStripMenuItemSimpleChinese) {
                 table = sStrTableNameC_Chinese;
             }
+            List<ToolStrip> strips = new List<ToolStrip> { menuStrip, toolStrip, contextMenuStripMaster, contextMenuStripNIC_Node, contextMenuStripSlave };
+            // Mono's Items.Find does not look inside drop-downs, so each drop-down is searched as a strip.
+            for (int i = 0; i < strips.Count; i++) {
+                strips.AddRange(strips[i].Items.OfType<ToolStripDropDownItem>().Where(item => item.HasDropDownItems).Select(item => item.DropDown));
+            }
             foreach (string line in File.ReadAllLines(ProgramPath.TrimEnd('/', '\\') + table, Encoding.UTF8)) {
                 int split = line.IndexOf('=');
                 if (split <= 0) {
@@ -464,8 +470,8 @@ namespace CalteRix {
                 }
                 string name = line.Substring(0, split);
                 string text = line.Substring(split + 1);
-                foreach (ToolStrip strip in new ToolStrip[] { menuStrip, toolStrip, contextMenuStripMaster, contextMenuStripNIC_Node, contextMenuStripSlave }) {
-                    foreach (ToolStripItem item in strip.Items.Find(name, true)) {
+                foreach (ToolStrip strip in strips) {
+                    foreach (ToolStripItem item in strip.Items.Find(name, false)) {
                         if (item is ToolStripButton) {
                             item.ToolTipText = text;
                         }

@@ -3109,8 +3109,7 @@ namespace CalteRix
                     ProcessImageReadDataLine = "";
                 }
 
-                // The whole array is handed to the text box each tick. A slot that is never filled
-                // this tick keeps whatever it held, or null on the first pass.
+                // The whole array, every slot filled above, is handed to the text box each tick.
                 textBoxProcessImageReadData.Lines = ProcessImageReadDatalines;
             }
         }
@@ -3137,10 +3136,9 @@ namespace CalteRix
 
                 ProcessImageReadData = new byte[ProcessImageDataSizeOfByte];
 
-                // Gives one slot per full group of eight bytes plus one for a partial group. For
-                // example, 20 bytes give 20/8+1 = 3 slots, and 16 bytes also give 3 slots, where
-                // the last one gets no data.
-                ProcessImageReadDataLineCnt = ProcessImageDataSizeOfByte / 8 + 1;
+                // Gives one slot per started group of eight bytes. For example, 20 bytes give 3
+                // slots, and 16 bytes give 2.
+                ProcessImageReadDataLineCnt = (ProcessImageDataSizeOfByte + 7) / 8;
                 ProcessImageReadDatalines = new string[ProcessImageReadDataLineCnt];
 
                 timerProcessImageReadData.Enabled = true;

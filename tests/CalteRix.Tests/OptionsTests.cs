@@ -33,11 +33,13 @@ namespace CalteRix.Tests
                 Ui.Click(main, "ToolStripMenuItemTraditionalChinese");
                 Assert.Equal("檔案(&F)", Ui.Field<ToolStripMenuItem>(main, "ToolStripMenuItemFile").Text);
                 Assert.Equal("掃描網路卡", Ui.Field<ToolStripButton>(main, "toolStripButtonScanNIC").ToolTipText);
+                Assert.Equal("匯入 ENI(&I)...", Ui.Field<ToolStripMenuItem>(main, "ImportENIToolStripMenuItem").Text);
                 Assert.True(Ui.Field<ToolStripMenuItem>(main, "ToolStripMenuItemTraditionalChinese").Checked);
                 Ui.Click(main, "ToolStripMenuItemSimpleChinese");
                 Assert.Equal("设置从站参数", Ui.Field<ToolStripMenuItem>(main, "toolStripMenuItemSetSlaveParameters").Text);
                 Ui.Click(main, "ToolStripMenuItemEnglish");
                 Assert.Equal("&File", Ui.Field<ToolStripMenuItem>(main, "ToolStripMenuItemFile").Text);
+                Assert.Equal("&Import ENI...", Ui.Field<ToolStripMenuItem>(main, "ImportENIToolStripMenuItem").Text);
                 Assert.False(Ui.Field<ToolStripMenuItem>(main, "ToolStripMenuItemSimpleChinese").Checked);
                 main.Close();
             });

@@ -57,10 +57,12 @@ namespace CalteRix.Tests
                 Ui.SetText(form, "textBoxProcessImageWriteData", "0xA5 0x3C");
                 Ui.Field<Button>(form, "buttonProcessImageWrite").PerformClick();
                 Assert.Equal("->Write OK!", Ui.Text(form, "textBoxProcessImageWriteResult"));
-                Ui.SetText(form, "textBoxProcessImageReadOffset", "5");
-                Ui.SetText(form, "textBoxProcessImageReadDataSize", "2");
+                Ui.SetText(form, "textBoxProcessImageReadOffset", "4");
+                Ui.SetText(form, "textBoxProcessImageReadDataSize", "8");
                 Ui.Field<Button>(form, "buttonProcessImageStartRead").PerformClick();
-                Ui.PumpUntil(() => Ui.Text(form, "textBoxProcessImageReadData").Trim() == "a5 3c");
+                // Eight bytes show as one line of eight.
+                TextBox read = Ui.Field<TextBox>(form, "textBoxProcessImageReadData");
+                Ui.PumpUntil(() => read.Lines.Length == 1 && read.Lines[0].Trim().Split(' ').Length == 8 && read.Lines[0].Substring(3, 5) == "a5 3c");
                 main.Close();
             });
         }
@@ -123,6 +125,8 @@ namespace CalteRix.Tests
                 TextBox[] ai = Ui.Field<TextBox[]>(aio, "textboxAI_Value");
                 Ui.PumpUntil(() => ai[1].Text == "2.5 V");
                 Assert.Equal("0.0 V", ai[0].Text);
+                ao1.Value = -12;
+                Ui.PumpUntil(() => ai[1].Text == "-1.2 V");
                 main.Close();
             });
         }

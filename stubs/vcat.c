@@ -21,7 +21,8 @@
  *     card 1 has an empty wire.
  *   - The slaves come from a text file (see "Network file" below).
  *   - Per slave: a 64 KiB ESC register image, an SII (EEPROM) word image, an
- *     object dictionary for SDO access, a 64-byte slice of the master's input
+ *     object dictionary for SDO access (a download to an existing entry must
+ *     have its length, as on a device), a 64-byte slice of the master's input
  *     and output process images (slave i at offset i*64).
  *   - Master state INIT/PREOP/SAFEOP/OP (1..4, as CtrlMasterState and the
  *     app's MasterState enum number them); the AL status register 0x0130 of
@@ -98,6 +99,7 @@
 
 /* ---- SDO abort codes ---------------------------------------------------- */
 #define SDO_ABORT_NO_OBJECT     0x06020000u
+#define SDO_ABORT_LEN_MISMATCH  0x06070010u
 #define SDO_ABORT_LEN_TOO_HIGH  0x06070012u
 #define SDO_ABORT_NO_MEMORY     0x05040005u
 
@@ -1058,6 +1060,7 @@ int32_t SDODownloadEx(uint16_t MasterId, uint16_t SlaveIndex, uint16_t Index, ui
                       uint8_t CtrlFlag, uint32_t DataLenByte, const uint8_t *DataPtr, uint32_t *AbortCode)
 {
     int32_t rc = ECERR_SUCCESS;
+    od_entry *e;
     (void)CtrlFlag;
     LOCK();
     ensure_loaded();
@@ -1070,6 +1073,10 @@ int32_t SDODownloadEx(uint16_t MasterId, uint16_t SlaveIndex, uint16_t Index, ui
     } else if (DataLenByte > OD_DATA_MAX) {
         if (AbortCode)
             *AbortCode = SDO_ABORT_LEN_TOO_HIGH;
+        rc = ECERR_RT_UNEXCEPTED;
+    } else if ((e = od_find(&g_slaves[SlaveIndex], Index, SubIndex)) != NULL && e->len != DataLenByte) {
+        if (AbortCode)
+            *AbortCode = SDO_ABORT_LEN_MISMATCH;
         rc = ECERR_RT_UNEXCEPTED;
     } else if (od_set(&g_slaves[SlaveIndex], Index, SubIndex, DataPtr, DataLenByte) < 0) {
         if (AbortCode)

@@ -81,7 +81,7 @@ namespace CalteRix
             DI_LED_ShapeContainer.Parent = groupBoxDI;
             // Clamped to at least one row so that a module with zero channels still gets a sized,
             // empty box.
-            RowCnt = DI_Cnt / defColCnt;
+            RowCnt = (DI_Cnt + defColCnt - 1) / defColCnt;
             if (RowCnt <= 0) RowCnt = 1;
 
             Cal_ShapeContainer_LED_Size(defStartX, defStartY, DI_Width, DI_Height, defGapX, defGapY, ref ContainerWidth, ref ContainerHeight, RowCnt, defColCnt);
@@ -115,7 +115,7 @@ namespace CalteRix
         {
             int i;
             int RowCnt = 0;
-            RowCnt = DO_Cnt / defColCnt;
+            RowCnt = (DO_Cnt + defColCnt - 1) / defColCnt;
             if (RowCnt <= 0) RowCnt = 1;
 
             DO_LED_ShapeContainer.Parent = groupBoxDO;
@@ -491,12 +491,12 @@ namespace CalteRix
         {
             // A fresh zero-filled buffer on every tick means the write leaves only the current
             // channel's bit set and clears all others.
-            DoData = new byte[DO_Cnt / defColCnt];
+            DoData = new byte[(DO_Cnt + defColCnt - 1) / defColCnt];
 
             byte data0, data1;
 
-            // With fewer than 8 outputs the division gives a zero-length array, so one byte is
-            // used instead.
+            // Whole bytes, as DO_Thread.DoByteCnt counts them; with no outputs one byte is still
+            // used.
             if (DO_Cnt < defColCnt)
             {
                 DoData = new byte[1];

@@ -438,8 +438,13 @@ namespace CalteRix
                 ObjIndex = (ushort)CoE_Index;
 
                 // The write length comes from the type name in column 2 and the sub-index from
-                // column 0.
+                // column 0. Array element rows, after the two data-type rows, have no type and
+                // take the per-element length, as Refresh reads them.
                 FormMain.FindObjectDataInfoFromDict(dataGridViewParameters.Rows[e.RowIndex].Cells[2].Value.ToString(), ref ObjDataLen, NIC_ID, Slave_Cnt_ID);
+                if (IsElementPara && e.RowIndex > 1)
+                {
+                    ObjDataLen = ElementDataLen;
+                }
                 SubIndex = Convert.ToByte(dataGridViewParameters.Rows[e.RowIndex].Cells[0].Value);
                 #endregion
                 if (dataGridViewParameters.Rows[e.RowIndex].Cells[2].Value.ToString() == "REAL")
@@ -484,12 +489,17 @@ namespace CalteRix
 
 
                 }
+                if (ret != 0 || AbortCode != 0)
+                {
+                    dataGridViewParameters.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = TempParaMetersObjValue;
+                }
             }
             catch
             {
 
-                // Any parse or conversion failure puts back the value captured in CellBeginEdit,
-                // so the cell never keeps text that was not written.
+                // Any parse or conversion failure, like a refused download above, puts back the
+                // value captured in CellBeginEdit, so the cell never keeps text that was not
+                // written.
                 dataGridViewParameters.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = TempParaMetersObjValue;
             }
 
@@ -564,6 +574,12 @@ namespace CalteRix
                             ObjDataLen,
                             ObjData,
                             ref AbortCode);
+                    // An aborted read shows its abort code, as the dialog's first fill does.
+                    if (AbortCode != 0)
+                    {
+                        dataGridViewParameters.Rows[i].Cells[4].Value = "AbortCode = " + AbortCode.ToString();
+                        continue;
+                    }
                     for (j = ObjDataLen - 1; j >= 0; j--)
                     {
                         strtmp += String.Format("{0:x2}", ObjData[j]);

@@ -2849,48 +2849,59 @@ namespace CalteRix
 
             textBoxLocalMemorySetResult.Text = "";
 
-            /* translate */
-            uProcessImageDataSizeOfByte = Convert.ToUInt16(textBoxLocalMemorySetDataSize.Text);
-
-            bWriteData = new byte[uProcessImageDataSizeOfByte];
-
-            // An offset containing "0x" is parsed as hex from the characters after the prefix. Any
-            // other text is parsed as decimal. Both must fit UInt16, so "0x10" and "16" give the
-            // same offset.
-            if (textBoxLocalMemorySetOffset.Text.Contains("0x"))
+            try
             {
-                sDataPre = textBoxLocalMemorySetOffset.Text;
-                iIdx = sDataPre.IndexOf("0x");
-                if (iIdx >= 0)
+                /* translate */
+                uProcessImageDataSizeOfByte = Convert.ToUInt16(textBoxLocalMemorySetDataSize.Text);
+
+                bWriteData = new byte[uProcessImageDataSizeOfByte];
+
+                // An offset containing "0x" is parsed as hex from the characters after the prefix. Any
+                // other text is parsed as decimal. Both must fit UInt16, so "0x10" and "16" give the
+                // same offset.
+                if (textBoxLocalMemorySetOffset.Text.Contains("0x"))
                 {
-                    iIdx += 2;
-                    uProcessImageDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                    sDataPre = textBoxLocalMemorySetOffset.Text;
+                    iIdx = sDataPre.IndexOf("0x");
+                    if (iIdx >= 0)
+                    {
+                        iIdx += 2;
+                        uProcessImageDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                    }
+                    else
+                    {
+                        uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
+                    }
+
                 }
                 else
                 {
                     uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
                 }
 
-            }
-            else
-            {
-                uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
-            }
+                // Each byte is taken as the two characters right after the next "0x". The text is then
+                // cut past them, so "0x00 0x1F" yields 0x00 then 0x1F. Any separators between items
+                // are skipped.
+                sDataPre = textBoxLocalMemorySetData.Text;
+                for (i = 0; i < uProcessImageDataSizeOfByte; i++)
+                {
+                    // When no "0x" is left, IndexOf gives -1 and reading starts at index 1 of the
+                    // remaining text.
+                    iIdx = sDataPre.IndexOf("0x") + 2;
 
-            // Each byte is taken as the two characters right after the next "0x". The text is then
-            // cut past them, so "0x00 0x1F" yields 0x00 then 0x1F. Any separators between items
-            // are skipped.
-            sDataPre = textBoxLocalMemorySetData.Text;
-            for (i = 0; i < uProcessImageDataSizeOfByte; i++)
+                    // Only DataSize bytes are parsed. Extra items in the text are ignored, and too few
+                    // items make Substring or Parse throw, and the set fails.
+                    bWriteData[i] = Convert.ToByte(int.Parse(sDataPre.Substring(iIdx, 2).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                    sDataPre = sDataPre.Substring(iIdx + 2);
+                }
+            }
+            catch
             {
-                // When no "0x" is left, IndexOf gives -1 and reading starts at index 1 of the
-                // remaining text.
-                iIdx = sDataPre.IndexOf("0x") + 2;
+                MessageBox.Show("input data format error!");
 
-                // Only DataSize bytes are parsed. Extra items in the text are ignored, and too few
-                // items make Substring or Parse throw.
-                bWriteData[i] = Convert.ToByte(int.Parse(sDataPre.Substring(iIdx, 2).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
-                sDataPre = sDataPre.Substring(iIdx + 2);
+                buttonLocalMemorySet.Enabled = true;
+                textBoxLocalMemorySetResult.Text = "->Set Fail!";
+                return;
             }
 
             // Local memory access is wrapped in an ECS scan session. If the scan cannot start,

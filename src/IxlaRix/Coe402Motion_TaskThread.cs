@@ -52,8 +52,8 @@ namespace IxlaRix
                 // Bit 10 of the status word is target reached; e.g. status 0x0400 ends the wait.
                 while ((((this.Status >> 10) & 1) < 1) )
                 {
-                    // Terminated only leaves this wait; the next move is still issued before the
-                    // outer loop sees it.
+                    // Terminated leaves this wait, and the thread ends after the dwell below
+                    // without the next move.
                     if (this.Terminated == true)
                     {
                         break;
@@ -72,6 +72,10 @@ namespace IxlaRix
                 }
                 // Dwell at the first position in milliseconds; zero only yields the time slice.
                 Thread.Sleep(this.SleepTime);
+                if (this.Terminated == true)
+                {
+                    return;
+                }
                 this.ret = Source.NexCoeMotion.NEC_CoE402PtpA(this.AxisID, ((uint)this.Option), this.Pos2, this.MaxVel, this.Acc, this.Dec);
                 if (this.ret != 0)
                 {

@@ -39,6 +39,12 @@ namespace CalteRix.Tests
                 Ui.SetText(form, "textBoxLocalMemorySetData", "0x5A 0xC3");
                 Ui.Field<Button>(form, "buttonLocalMemorySet").PerformClick();
                 Assert.Equal("->Set OK!", Ui.Text(form, "textBoxLocalMemorySetResult"));
+                // Fewer data items than the size: the set fails and Set stays usable.
+                Ui.SetText(form, "textBoxLocalMemorySetDataSize", "3");
+                Ui.Answer(Ui.IsMessageBox, "OK");
+                Ui.Field<Button>(form, "buttonLocalMemorySet").PerformClick();
+                Assert.Equal("->Set Fail!", Ui.Text(form, "textBoxLocalMemorySetResult"));
+                Assert.True(Ui.Field<Button>(form, "buttonLocalMemorySet").Enabled);
                 Ui.SetText(form, "textBoxLocalMemoryGetOffset", "0x0F80");
                 Ui.SetText(form, "textBoxLocalMemoryGetDataSize", "2");
                 Ui.Field<Button>(form, "buttonLocalMemoryGet").PerformClick();
@@ -111,6 +117,30 @@ namespace CalteRix.Tests
         }
 
         [Fact]
+        public void DigitalPageShowsAndCyclesAPartialLastRow()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = StartNetwork();
+                // Twelve channels: a second row of four.
+                FormMain.DIO_Info[0, 1].DI_Cnt = 12;
+                FormMain.DIO_Info[0, 1].DO_Cnt = 12;
+                OpenOperationPage(main, "SD-DO8");
+                FormDIO_SlaveModule page = FormMain.frmDIO_SlaveModule[0, 1];
+                foreach (string leds in new[] { "DI_LED", "DO_LED" })
+                {
+                    Microsoft.VisualBasic.PowerPacks.OvalShape last = Led(page, leds, 11);
+                    Assert.True(last.Top + last.Height <= last.Parent.Height, leds);
+                }
+                Ui.Field<CheckBox>(page, "checkBoxCyclic").Checked = true;
+                // Cyclic mode reaches channel 10, bit 2 of the second byte.
+                byte[] wire = new byte[2];
+                Ui.PumpUntil(() => (int)SlaveImage.Invoke(null, new object[] { FormMain.MasterID, (ushort)1, (ushort)0, (ushort)0, wire, (ushort)2 }) == 0 && wire[1] == 0x04);
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void AnalogPageWritesAnOutputAndReadsTheInputs()
         {
             Ui.Run(() =>
@@ -141,6 +171,19 @@ namespace CalteRix.Tests
                 FormMotionSlaveModule drive = FormMain.frmMO_SlaveModule[0, 3];
                 CheckBox reached = Ui.Field<CheckBox>(drive, "checkBoxTargetReached");
                 TextBox status = Ui.Field<TextBox>(drive, "textBoxStatusWord");
+                // Stopped on its way to the first position, 0, the axis moves no further: a move
+                // back to 0 at 1 count/s has nothing left to do.
+                Ui.Field<Button>(drive, "buttonStart").PerformClick();
+                Ui.PumpUntil(() => !reached.Checked && status.Text == "0x0237");
+                Ui.Field<Button>(drive, "buttonStop").PerformClick();
+                Assert.True(Ui.Field<IxlaRix.Coe402Motion_TaskThread>(drive, "Motion_Thread").Thread.Join(5000));
+                System.Type motion = typeof(FormMain).Assembly.GetType("Source.NexCoeMotion");
+                object[] word = { 0u, (ushort)0 };
+                Ui.PumpUntil(() => (int)motion.GetMethod("NEC_CoE402GetStatusWord").Invoke(null, word) == 0 && (ushort)word[1] == 0x0637);
+                motion.GetMethod("NEC_CoE402PtpA").Invoke(null, new object[] { 0u, 0u, 0, 1u, 0u, 0u });
+                motion.GetMethod("NEC_CoE402GetStatusWord").Invoke(null, word);
+                Assert.Equal((ushort)0x0637, word[1]);
+
                 Ui.Field<Button>(drive, "buttonStart").PerformClick();
                 // Two rounds: target reached drops while the axis moves, and is shown while the axis
                 // rests at the first position.
@@ -173,6 +216,31 @@ namespace CalteRix.Tests
                 Assert.Equal("Profile velocity", name);
                 // Refresh read the written value back from the drive.
                 Assert.Equal(123456, shown);
+
+                // 0x1C12, an array: the drive has its sub-index 1 (0x1600) but not 2.
+                objects.CurrentCell = objects.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "0x1C12").Cells[0];
+                object[] elements = null;
+                object rejected = "";
+                Ui.OnDialog(f => f is FormMotionParametersSubParameters, dialog =>
+                {
+                    DataGridView grid = Ui.Field<DataGridView>(dialog, "dataGridViewParameters");
+                    grid.CurrentCell = grid.Rows[2].Cells[4];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "5633";
+                    grid.EndEdit();
+                    Ui.ClickButton(dialog, "Refresh");
+                    elements = new[] { grid.Rows[2].Cells[4].Value, grid.Rows[3].Cells[4].Value };
+                    // Four bytes for the one-byte sub-index 0: the drive refuses, the cell rolls back.
+                    grid.CurrentCell = grid.Rows[1].Cells[4];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "7";
+                    grid.EndEdit();
+                    rejected = grid.Rows[1].Cells[4].Value;
+                    dialog.Close();
+                });
+                Ui.Field<Button>(drive, "buttonParameters").PerformClick();
+                Assert.Equal(new object[] { 5633, "AbortCode = 100794368" }, elements);
+                Assert.Null(rejected);
                 main.Close();
             });
         }
@@ -236,14 +304,15 @@ namespace CalteRix.Tests
             Ui.Pump(50);
         }
 
+        private static readonly MethodInfo SlaveImage = typeof(FormMain).Assembly.GetType("Source.VCAT").GetMethod("RWSlaveProcessImage");
+
         /// <summary>
         /// Puts Value on the wire at byte Offset of slave Slave's inputs (the stand-in copies the
         /// output image to the input image).
         /// </summary>
         private static void WriteSlaveImage(int Slave, int Offset, byte Value)
         {
-            MethodInfo rw = typeof(FormMain).Assembly.GetType("Source.VCAT").GetMethod("RWSlaveProcessImage");
-            object ret = rw.Invoke(null, new object[] { FormMain.MasterID, (ushort)Slave, (ushort)1, (ushort)Offset, new byte[] { Value }, (ushort)1 });
+            object ret = SlaveImage.Invoke(null, new object[] { FormMain.MasterID, (ushort)Slave, (ushort)1, (ushort)Offset, new byte[] { Value }, (ushort)1 });
             Assert.Equal(0, ret);
         }
     }

@@ -629,7 +629,7 @@ uint16_t GetAvailableDriverCount(void)
     return n;
 }
 
-uint16_t GetMasterType(uint16_t MasterId, uint16_t *Type)
+int32_t GetMasterType(uint16_t MasterId, uint16_t *Type)
 {
     int32_t rc = ECERR_SUCCESS;
     LOCK();
@@ -640,7 +640,7 @@ uint16_t GetMasterType(uint16_t MasterId, uint16_t *Type)
     else
         *Type = MasterId == 1 ? MASTER_TYPE_RTX : MASTER_TYPE_WIN32;
     UNLOCK();
-    return (uint16_t)rc;
+    return rc;
 }
 
 int32_t LoadRtxApp(const char *RtxFileName)
@@ -1094,8 +1094,7 @@ int32_t SendDatagram(uint16_t MasterId, uint8_t Cmd, uint16_t Adp, uint16_t Ado,
                      const uint8_t *Data, uint8_t *ReturnDataPtr, uint16_t *ReturnWkc)
 {
     int32_t rc = ECERR_SUCCESS;
-    /* both callers pass Len = twice the size of their buffers: use (Len+1)/2 bytes */
-    uint32_t n = ((uint32_t)Len + 1) / 2;
+    uint32_t n = Len;
     int is_read = Cmd == CMD_APRD || Cmd == CMD_FPRD || Cmd == CMD_BRD;
     int is_write = Cmd == CMD_APWR || Cmd == CMD_FPWR || Cmd == CMD_BWR;
     LOCK();
@@ -1111,7 +1110,7 @@ int32_t SendDatagram(uint16_t MasterId, uint8_t Cmd, uint16_t Adp, uint16_t Ado,
     } else {
         int count = slaves_on(g_master_card);
         uint16_t wkc = 0;
-        static uint8_t tmp[(65535 + 1) / 2];   /* used under the lock only */
+        static uint8_t tmp[65535];   /* used under the lock only */
         if (is_write && n)
             memcpy(tmp, Data, n);          /* the frame carries the written data back */
         else if (n)

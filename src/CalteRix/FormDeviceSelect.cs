@@ -75,6 +75,7 @@ namespace CalteRix
             ReadBuff = new byte[4];
 
             ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)SlaveIndex, Index, SubIndex, (byte)0, 1, ReadBuff, ref RetDataSize);
+            FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ReturnedValue, "NexECM->read module count ");
             ModuleCnt = ReadBuff[0];
 
             return ModuleCnt;
@@ -95,6 +96,7 @@ namespace CalteRix
             ReadBuff = new byte[4];
 
             ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)SlaveIndex, Index, SubIndex, (byte)0, 4, ReadBuff, ref RetDataSize);
+            FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ReturnedValue, "NexECM->read module identify ");
 
             // The buffer is walked from byte 3 down to byte 0, which puts the last byte received
             // first in the hex string. Bytes 01 02 03 04 become "04030201", which parses to
@@ -336,9 +338,9 @@ namespace CalteRix
                     Des = RetDeviceEntryNameTmp.ToString();
                     st = Des.ToCharArray();
                     // Each character of the entry name is stored as one byte, keeping only the low
-                    // byte of the char.
+                    // byte of the char; a name longer than the five bytes is cut to them.
                     FormMain.ENI_InputSlaveInfoEx[j].Physics = new byte[5];
-                    for (k = 0; k < Des.Length; k++)
+                    for (k = 0; k < Des.Length && k < FormMain.ENI_InputSlaveInfoEx[j].Physics.Length; k++)
                     {
                         FormMain.ENI_InputSlaveInfoEx[j].Physics[k] = (byte)st[k];
                     }
@@ -449,9 +451,13 @@ namespace CalteRix
 
                                 // Status -2 is accepted here in the same way as for device names.
                                 ret_status = Source.ecxpesi.nesi_getModuleName((ushort)NewModuleIndex, ModuleNameUniquedTmp);
+                                // Any other error ends the list at this module, whose buffer entry is
+                                // still counted so that the next modules keep their index.
                                 if ((ret_status != 0) && (ret_status != -2))
                                 {
                                     MessageBox.Show(Source.ecxpesi.ErrorCodeMessage(ret_status));
+                                    CouplerModuleCnt = (byte)k;
+                                    NewModuleIndex++;
                                     break;
                                 }
 
@@ -505,6 +511,12 @@ namespace CalteRix
 			//*********************VCAT****************************
             ret_status = Source.VCAT.StartMaster(FormMain.MasterID, (UInt16)FormMain.TreeViewNIC_Index, FormMain.EtherCAT_EngineMode, 5000);
 			//*********************VCAT****************************
+            ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->start master ");
+            if (ret_status != 0)
+            {
+                buttonScanSlave.Enabled = true;
+                return;
+            }
                     
 			//*********************VCAT****************************
             ret_status = Source.VCAT.GetNetworkTopology(FormMain.MasterID, 2, ref FormMain.NetTopology);

@@ -16,8 +16,7 @@ namespace CalteRix
 		/// <summary>
 		/// Sets the type to DIO only when every input and output PDO sits on an enabled sync
 		/// manager. Any disabled one marks the module as an error but still sets the read/write
-		/// flag. PDO sync manager indices are used directly as array indices, so they must be in
-		/// range.
+		/// flag. A PDO on no sync manager (a negative index) is skipped, as the caller skips it.
 		/// </summary>
 		static void ScanModuleProcessDIO(int NIC_Index, int DeviceIndex)
 		{
@@ -25,7 +24,8 @@ namespace CalteRix
 			ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_TBD;
 			for (ii = 0; ii < DIO_Info[NIC_Index, DeviceIndex].TxPdoCnt; ii++)
 			{
-				if (DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm].Enable <= 0)
+				if ((DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm >= 0) &&
+					(DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm].Enable <= 0))
 				{
 					ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_ERROR;
 					HaveReadWriteModule = true;
@@ -34,7 +34,8 @@ namespace CalteRix
 			}
 			for (ii = 0; ii < DIO_Info[NIC_Index, DeviceIndex].RxPdoCnt; ii++)
 			{
-				if (DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].RxPdo[ii].Sm].Enable <= 0)
+				if ((DIO_Info[NIC_Index, DeviceIndex].RxPdo[ii].Sm >= 0) &&
+					(DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].RxPdo[ii].Sm].Enable <= 0))
 				{
 					ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_ERROR;
 					HaveReadWriteModule = true;
@@ -49,8 +50,8 @@ namespace CalteRix
 		}
 
 		/// <summary>
-		/// Checks only the input PDOs. Either outcome sets HaveReadModule, so a module classed as
-		/// an error still counts toward the read flags.
+		/// Checks only the input PDOs, skipping one on no sync manager. Either outcome sets
+		/// HaveReadModule, so a module classed as an error still counts toward the read flags.
 		/// </summary>
 		static void ScanModuleProcessDI(int NIC_Index, int DeviceIndex)
 		{
@@ -59,7 +60,8 @@ namespace CalteRix
 			ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_TBD;
 			for (ii = 0; ii < DIO_Info[NIC_Index, DeviceIndex].TxPdoCnt; ii++)
 			{
-				if (DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm].Enable <= 0)
+				if ((DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm >= 0) &&
+					(DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm].Enable <= 0))
 				{
 					ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_ERROR;
 					HaveReadModule = true;
@@ -138,8 +140,7 @@ namespace CalteRix
 		}
 
 		/// <summary>
-		/// On the error path this sets HaveWriteModule, not HaveReadModule. A clean module sets
-		/// HaveReadModule.
+		/// Input-only analog scan. Either outcome sets HaveReadModule.
 		/// </summary>
 		static void ScanModuleProcessAI(int NIC_Index, int DeviceIndex)
 		{
@@ -154,7 +155,7 @@ namespace CalteRix
 					if (DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].TxPdo[ii].Sm].Enable <= 0)
 					{
 						ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_ERROR;
-						HaveWriteModule = true;
+						HaveReadModule = true;
 						break;
 					}
 				}
@@ -166,8 +167,7 @@ namespace CalteRix
 			}
 		}
 		/// <summary>
-		/// Output-only analog scan. Every sync manager index must be non-negative because it is
-		/// used unguarded.
+		/// Output-only analog scan. A negative sync manager index is skipped, as in the caller.
 		/// </summary>
 		static void ScanModuleProcessAO(int NIC_Index, int DeviceIndex)
 		{
@@ -175,7 +175,8 @@ namespace CalteRix
 			ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_TBD;
 			for (ii = 0; ii < DIO_Info[NIC_Index, DeviceIndex].RxPdoCnt; ii++)
 			{
-				if (DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].RxPdo[ii].Sm].Enable <= 0)
+				if ((DIO_Info[NIC_Index, DeviceIndex].RxPdo[ii].Sm >= 0) &&
+					(DIO_Info[NIC_Index, DeviceIndex].Sm[DIO_Info[NIC_Index, DeviceIndex].RxPdo[ii].Sm].Enable <= 0))
 				{
 					ModuleType[NIC_Index, DeviceIndex] = (int)VAR.TYPE_ERROR;
 					HaveWriteModule = true;

@@ -154,12 +154,15 @@ namespace CalteRix
 
         private void FormNIC_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The edited cyclic values are copied back to the shared settings on close; a
-            // non-numeric cycle time or priority makes Convert throw here, before the open flag is
-            // cleared.
-            FormMain.MasterCycInfo.CycleTime = Convert.ToInt32(textBoxCycleTime.Text);
-            FormMain.MasterCycInfo.Priority = Convert.ToInt32(textBoxCyclicPriority.Text);
-            FormMain.MasterCycInfo.TaskId = textBoxCyclicTaskId.Text;
+            // The edited cyclic values are copied back to the shared settings on close, all of
+            // them or, when the cycle time or priority is no number, none.
+            int CycleTime, Priority;
+            if (int.TryParse(textBoxCycleTime.Text, out CycleTime) && int.TryParse(textBoxCyclicPriority.Text, out Priority))
+            {
+                FormMain.MasterCycInfo.CycleTime = CycleTime;
+                FormMain.MasterCycInfo.Priority = Priority;
+                FormMain.MasterCycInfo.TaskId = textBoxCyclicTaskId.Text;
+            }
 
             FormMain.frmNIC_Opened[NIC_ID] = false;
         }
@@ -252,26 +255,42 @@ namespace CalteRix
             buttonProcessImageWrite.Enabled = false;
             textBoxProcessImageWriteResult.Text = "";
 
-            UInt16 ByteCnt = Convert.ToUInt16(textBoxProcessImageWriteDataSize.Text);
+            UInt16 ByteCnt;
 
-            byte[] Data = new byte[ByteCnt];
+            byte[] Data;
 
             string TempString;
             UInt16 offset;
 
             int index;
-            TempString = textBoxProcessImageWriteOffset.Text;
-            // The offset may be typed as hex with a "0x" prefix or as plain decimal; both must fit
-            // in 16 bits or the conversion throws.
-            index = TempString.IndexOf("0x");
-            if (index >= 0)
+            try
             {
-                index += 2;
-                offset = Convert.ToUInt16(int.Parse(TempString.Substring(index, TempString.Length - index).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                ByteCnt = Convert.ToUInt16(textBoxProcessImageWriteDataSize.Text);
+
+                Data = new byte[ByteCnt];
+
+                TempString = textBoxProcessImageWriteOffset.Text;
+                // The offset may be typed as hex with a "0x" prefix or as plain decimal; both must
+                // fit in 16 bits or the conversion throws, and the write fails.
+                index = TempString.IndexOf("0x");
+                if (index >= 0)
+                {
+                    index += 2;
+                    offset = Convert.ToUInt16(int.Parse(TempString.Substring(index, TempString.Length - index).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                }
+                else
+                {
+                    offset = Convert.ToUInt16(TempString);
+                }
             }
-            else
+            catch
             {
-                offset = Convert.ToUInt16(TempString);
+                MessageBox.Show("input data format error!");
+
+                buttonProcessImageWrite.Enabled = true;
+
+                textBoxProcessImageWriteResult.Text = "->Write Fail!";
+                return;
             }
 
             TempString = textBoxProcessImageWriteData.Text;
@@ -355,12 +374,23 @@ namespace CalteRix
 
             for (i = 0; i < Len; i += 2)
             {
-                wdata[i / 2] = Convert.ToByte(int.Parse(textBoxDataGramData.Text.Substring(i, 2), System.Globalization.NumberStyles.AllowHexSpecifier));
+                try
+                {
+                    wdata[i / 2] = Convert.ToByte(int.Parse(textBoxDataGramData.Text.Substring(i, 2), System.Globalization.NumberStyles.AllowHexSpecifier));
+                }
+                catch
+                {
+                    MessageBox.Show("input data format error!");
+                    textBoxDataGramSetResult.Text = "Fail!";
+                    buttonSetDataGram.Enabled = true;
+                    return;
+                }
             }
 
             // The read buffer has the same byte count as the write buffer, and its contents are
-            // shown only when the call succeeds.
-            result = Source.VCAT.SendDatagram(FormMain.MasterID, cmd, adp, ado, Len, wdata, rdata, ref wkc);
+            // shown only when the call succeeds. The length sent is that byte count, half the
+            // characters typed.
+            result = Source.VCAT.SendDatagram(FormMain.MasterID, cmd, adp, ado, (UInt16)(Len / 2), wdata, rdata, ref wkc);
             textBoxDataGramRtnData.Text = "";
             textBoxDataGramWorkingCnt.Text = "";
             if (result != 0)

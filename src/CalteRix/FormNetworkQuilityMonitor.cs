@@ -139,13 +139,13 @@ namespace CalteRix
             Cmd = 4;
             Addr = (ushort)0x130;
             Length = (ushort)2;
-            // Both buffers are Length / 2 bytes long, which is 1 byte for a Length of 2.
-            Buf = new byte[Length/2];
-            Read = new byte[Length/2];
-            for (i = 0; i < SlaveCnt; i++)
+            // Both buffers hold the Length bytes of the AL status register.
+            Buf = new byte[Length];
+            Read = new byte[Length];
+            for (i = 0; i < SlaveCnt && i < FormMain.ENI_InputSlaveInfoEx.Length; i++)
             {
                 // Each row is addressed by the physical address from the ENI input slave info, not
-                // by its row index.
+                // by its row index; rows past the slaves that info holds are not polled.
                 Dir = (ushort)FormMain.ENI_InputSlaveInfoEx[i].PhysAddr;
                 Status = VCAT.SendDatagram(FormMain.MasterID, Cmd, (ushort)Dir, (ushort)Addr, (ushort)Length, Read, Buf, ref WKC);
                 // Counts every attempt, whatever SendDatagram returns.

@@ -753,7 +753,7 @@ namespace Source
         /// <param name="Type">EC-Master type。</param>
         /// <returns>The error code of the function is as follows:</returns>
         [DllImport(ECM_DLL)]
-        public static extern UInt16 GetMasterType(
+        public static extern Int32 GetMasterType(
             UInt16 MasterId,                    //IN: Master ID of EtherCAT
             ref UInt16 Type          //OUT:EC-Master type
             );

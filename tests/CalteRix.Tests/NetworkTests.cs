@@ -133,6 +133,13 @@ namespace CalteRix.Tests
                 Assert.Single(Application.OpenForms.OfType<FormNIC>());
                 nic = FormMain.frmNIC[0];
                 Assert.Equal("2000", Ui.Text(nic, "textBoxCycleTime"));
+                // A priority that is no number keeps the cyclic data as it was.
+                Ui.SetText(nic, "textBoxCycleTime", "3000");
+                Ui.SetText(nic, "textBoxCyclicPriority", "high");
+                nic.Close();
+                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemSetMasterParameters");
+                nic = FormMain.frmNIC[0];
+                Assert.Equal("2000", Ui.Text(nic, "textBoxCycleTime"));
                 Ui.ShowTab(nic, "tabPageRtInfo");
                 Ui.Field<ComboBox>(nic, "comboBoxRT_InfoSlaveIndex").SelectedIndex = 2;
                 Assert.Equal("1003", Ui.Text(nic, "textBoxRT_InfoCfgAddr"));
@@ -169,6 +176,12 @@ namespace CalteRix.Tests
                 Ui.SetText(nic, "textBoxProcessImageWriteData", "0x12 0xab");
                 Ui.ClickButton(nic, "Write");
                 Assert.Equal("->Write OK!", Ui.Text(nic, "textBoxProcessImageWriteResult"));
+                // A size that is no number fails and leaves Write usable.
+                Ui.SetText(nic, "textBoxProcessImageWriteDataSize", "two");
+                Ui.Answer(Ui.IsMessageBox, "OK");
+                Ui.ClickButton(nic, "Write");
+                Assert.Equal("->Write Fail!", Ui.Text(nic, "textBoxProcessImageWriteResult"));
+                Assert.True(Ui.Field<Button>(nic, "buttonProcessImageWrite").Enabled);
                 Ui.SetText(nic, "textBoxProcessImageReadDataSize", "4");
                 Ui.SetText(nic, "textBoxProcessImageReadOffset", "15");
                 Ui.ClickButton(nic, "Start");
@@ -176,14 +189,28 @@ namespace CalteRix.Tests
                 Ui.ClickButton(nic, "Stop");
 
                 Ui.ShowTab(nic, "tabPageDatagram");
-                Ui.SetText(nic, "textBoxDataGramCmd", "4");
-                Ui.SetText(nic, "textBoxDataGramAdp", "2");
-                Ui.SetText(nic, "textBoxDataGramAdo", "304");
-                Ui.SetText(nic, "textBoxDataGramData", "0000");
-                Ui.Field<Button>(nic, "buttonSetDataGram").PerformClick();
+                System.Action<string, string, string> datagram = (cmd, ado, data) =>
+                {
+                    Ui.SetText(nic, "textBoxDataGramCmd", cmd);
+                    Ui.SetText(nic, "textBoxDataGramAdp", "2");
+                    Ui.SetText(nic, "textBoxDataGramAdo", ado);
+                    Ui.SetText(nic, "textBoxDataGramData", data);
+                    Ui.Field<Button>(nic, "buttonSetDataGram").PerformClick();
+                };
+                datagram("4", "304", "0000");
                 Assert.Equal("OK!", Ui.Text(nic, "textBoxDataGramSetResult"));
                 Assert.Equal("0800", Ui.Text(nic, "textBoxDataGramRtnData"));
                 Assert.Equal("1", Ui.Text(nic, "textBoxDataGramWorkingCnt"));
+                // FPWR (5) of two bytes over four at 0x0F80 changes two of them.
+                datagram("5", "3968", "11223344");
+                datagram("5", "3968", "aabb");
+                datagram("4", "3968", "00000000");
+                Assert.Equal("aabb3344", Ui.Text(nic, "textBoxDataGramRtnData"));
+                // Data that is not hex fails and leaves Set usable.
+                Ui.Answer(Ui.IsMessageBox, "OK");
+                datagram("4", "304", "zz00");
+                Assert.Equal("Fail!", Ui.Text(nic, "textBoxDataGramSetResult"));
+                Assert.True(Ui.Field<Button>(nic, "buttonSetDataGram").Enabled);
 
                 Ui.ShowTab(nic, "tabPageParameters");
                 Assert.Equal("1000", Ui.Text(nic, "textBoxParameterCyclicTime"));
@@ -208,12 +235,7 @@ namespace CalteRix.Tests
             {
                 FormMain main = Ui.StartMain();
                 Ui.ImportEni(main, Ui.SampleEni);
-                Ui.Click(main, "toolStripButtonStartNetwork");
-                Ui.NodeMenu(main, "VCAT", "ToolStripMenuItemNetworkQuilityMonitor");
-                Form monitor = FormMain.frmNetworkQuilityMonitor;
-                Ui.ClickButton(monitor, "Start Send");
-                Ui.Pump(300);
-                Ui.ClickButton(monitor, "Stop Send");
+                Form monitor = StartAndMonitor(main);
                 TextBox[] sent = Ui.Field<TextBox[]>(monitor, "textBoxSendFrameCnt");
                 TextBox[] received = Ui.Field<TextBox[]>(monitor, "textBoxRecvFrameCnt");
                 TextBox[] lost = Ui.Field<TextBox[]>(monitor, "textBoxLostFrameCnt");
@@ -228,6 +250,44 @@ namespace CalteRix.Tests
                 Assert.Null(sent[5]);
                 main.Close();
             });
+        }
+
+        /// <summary>
+        /// Five slaves scanned on the first card, then an ENI of one slave on the second card
+        /// imported and started: the monitor polls the one slave the ENI names.
+        /// </summary>
+        [Fact]
+        public void MonitorPollsTheSlavesOfTheImportedNetwork()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                Ui.Scan(main);
+                string eni = File.ReadAllText(Ui.SampleEni).Replace("<Source>025643415400</Source>", "<Source>025643415401</Source>");
+                int second = eni.IndexOf("<Slave>", eni.IndexOf("</Slave>"));
+                eni = eni.Remove(second, eni.IndexOf("<Cyclic>") - second);
+                string path = Path.Combine(Path.GetTempPath(), "calterix_card1_eni.xml");
+                File.WriteAllText(path, eni);
+                Ui.ImportEni(main, path);
+                TextBox[] sent = Ui.Field<TextBox[]>(StartAndMonitor(main), "textBoxSendFrameCnt");
+                Assert.NotEqual("0", sent[0].Text);
+                Assert.Equal("0", sent[1].Text);
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// Starts the network and lets the network quality monitor send for a while.
+        /// </summary>
+        static Form StartAndMonitor(FormMain Main)
+        {
+            Ui.Click(Main, "toolStripButtonStartNetwork");
+            Ui.NodeMenu(Main, "VCAT", "ToolStripMenuItemNetworkQuilityMonitor");
+            Form monitor = FormMain.frmNetworkQuilityMonitor;
+            Ui.ClickButton(monitor, "Start Send");
+            Ui.Pump(300);
+            Ui.ClickButton(monitor, "Stop Send");
+            return monitor;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -46,9 +47,31 @@ namespace CalteRix.Tests
             });
         }
 
+        [Fact]
+        public void ScanTakesAPhysicsLongerThanItsField()
+        {
+            Ui.Run(() =>
+            {
+                FormMain main = Ui.StartMain();
+                // The sample ESI files with six ports for every device.
+                string esi = Path.Combine(Path.GetTempPath(), "calterix_long_physics");
+                Directory.CreateDirectory(esi);
+                foreach (string file in Directory.GetFiles(FormMain.ESI_Path))
+                {
+                    File.WriteAllText(Path.Combine(esi, Path.GetFileName(file)), File.ReadAllText(file).Replace("Physics=\"YY\"", "Physics=\"YYYYYY\""));
+                }
+                FormMain.ESI_Path = esi;
+                FormMain.Read_ESI_Files();
+                Ui.Scan(main);
+                Assert.Equal(5, Ui.SlaveNodeTexts(main).Length);
+                main.Close();
+            });
+        }
+
         /// <summary>
         /// An ENI of one test device per rule is imported against test ESI files, so every branch
-        /// of BuildTreeViewDeviceNode's classification runs.
+        /// of BuildTreeViewDeviceNode's classification runs. T-DI, T-DIO and T-AO have a PDO on no
+        /// sync manager too.
         /// </summary>
         [Fact]
         public void DevicesAreClassedByGroupPdosAndProfile()

@@ -215,7 +215,7 @@ namespace CalteRix
                     m = m - 2;
                 }
 
-                FormMain.ProcessReturnCodeMsg(3, Source.VCAT.RWSlaveProcessImage(FormMain.MasterID, (ushort)Slave_Cnt_ID, 1, offsetbyte, value, size), "NexECM->write process image ");
+                FormMain.ProcessReturnCodeMsg(API_Type.NexECM, Source.VCAT.RWSlaveProcessImage(FormMain.MasterID, (ushort)Slave_Cnt_ID, 1, offsetbyte, value, size), "NexECM->write process image ");
             }
 
             catch

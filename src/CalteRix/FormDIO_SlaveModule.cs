@@ -401,7 +401,7 @@ namespace CalteRix
             }
 
             i = Source.VCAT.SetDo(FormMain.MasterID, (ushort)Slave_Cnt_ID, DO_OffsetByte, DO_Thread.DoByteCnt, DoData);
-            i = FormMain.ProcessReturnCodeMsg(3, i, "NexECM->set do ");
+            i = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, i, "NexECM->set do ");
         }
 
         private void timerGetDI_Tick(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace CalteRix
                     // The timer is disabled before the modal MessageBox, because ticks keep firing
                     // while the dialog pumps messages and would stack further dialogs.
                     timerGetDI.Enabled = false;
-                    FormMain.ProcessReturnCodeMsg(3, ret, "NexECM->get di ");
+                    FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret, "NexECM->get di ");
                     MessageBox.Show("please reopen this form", "error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
@@ -457,7 +457,7 @@ namespace CalteRix
                 if (ret != 0)
                 {
                     timerGetDO.Enabled = false;
-                    FormMain.ProcessReturnCodeMsg(3, ret, "NexECM->get do ");
+                    FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret, "NexECM->get do ");
                     MessageBox.Show("please reopen this form", "error message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else

@@ -75,7 +75,7 @@ namespace CalteRix
             ReadBuff = new byte[4];
 
             ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)SlaveIndex, Index, SubIndex, (byte)0, 1, ReadBuff, ref RetDataSize);
-            FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ReturnedValue, "NexECM->read module count ");
+            FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ReturnedValue, "NexECM->read module count ");
             ModuleCnt = ReadBuff[0];
 
             return ModuleCnt;
@@ -96,7 +96,7 @@ namespace CalteRix
             ReadBuff = new byte[4];
 
             ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)SlaveIndex, Index, SubIndex, (byte)0, 4, ReadBuff, ref RetDataSize);
-            FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ReturnedValue, "NexECM->read module identify ");
+            FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ReturnedValue, "NexECM->read module identify ");
 
             // The buffer is walked from byte 3 down to byte 0, which puts the last byte received
             // first in the hex string. Bytes 01 02 03 04 become "04030201", which parses to
@@ -182,7 +182,7 @@ namespace CalteRix
 
                     ret_status = Source.VCAT.ECScanStart(FormMain.MasterID, (UInt16)i, FormMain.EtherCAT_EngineMode, 5000);
 
-                    ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->ecs scan start ");
+                    ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->ecs scan start ");
                     if (ret_status != 0)
                     {
                         buttonScanSlave.Enabled = true;
@@ -191,7 +191,7 @@ namespace CalteRix
 
                     ret_status = Source.VCAT.GetEcsCount(FormMain.MasterID, ref FormMain.SlaveCnt[i]);
 
-                    ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->get ecs count ");
+                    ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->get ecs count ");
                     if (0 != ret_status)
                     {
                         buttonScanSlave.Enabled = true;
@@ -221,7 +221,7 @@ namespace CalteRix
                     for (j = 0; j < FormMain.SlaveCnt[i]; j++)
                     {
                         ret_status = Source.VCAT.GetEcsInfo(FormMain.MasterID, j, ref FormMain.ECS_Info[i, j]);
-                        ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->get ecs info ");
+                        ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->get ecs info ");
                         if (ret_status != 0)
                         {
                             buttonScanSlave.Enabled = true;
@@ -236,7 +236,7 @@ namespace CalteRix
                         FormMain.ENI_InputSlaveInfoEx[j].RevisionNo = (int)FormMain.ECS_Info[i, j].revisionNo;
                         FormMain.ENI_InputSlaveInfoEx[j].SerialNo = (int)FormMain.ECS_Info[i, j].serialNo;
 
-                        ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.ecxpesi, ret_status, "nesi->find device and put to buffer ");
+                        ret_status = FormMain.ProcessReturnCodeMsg(API_Type.ecxpesi, ret_status, "nesi->find device and put to buffer ");
                         if (ret_status != 0)
                         {
                             buttonScanSlave.Enabled = true;
@@ -249,7 +249,7 @@ namespace CalteRix
 
                     //*********************VCAT****************************
                     ret_status = Source.VCAT.ECScanStop(FormMain.MasterID);
-                    ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->ECScanStop ");
+                    ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->ECScanStop ");
                     if (ret_status != 0)
                     {
                         buttonScanSlave.Enabled = true;
@@ -291,7 +291,7 @@ namespace CalteRix
                     //*********************VCAT****************************
                     ret_status = Source.VCAT.GetNicInfoEx(FormMain.MasterID, (UInt16)i, ref FormMain.PNicInfo[i]);
 
-                    ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->Get Nic Info ");
+                    ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->Get Nic Info ");
                     if (ret_status != 0)
                     {
                         buttonScanSlave.Enabled = true;
@@ -375,9 +375,9 @@ namespace CalteRix
 
 				//*********************VCAT****************************
                 ret_status = Source.VCAT.LoadNetConfig(FormMain.MasterID, "C:\\temp.xml", 1);
-				ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->load network config ");
+				ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->load network config ");
 				ret_status = Source.VCAT.StartMaster(FormMain.MasterID, (UInt16)FormMain.TreeViewNIC_Index, FormMain.EtherCAT_EngineMode, 5000);
-				ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->start master ");
+				ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->start master ");
 				ret_status = Source.VCAT.CtrlMasterState(FormMain.MasterID, 2, ref FormMain.MasterCurrState);
 				//*********************VCAT****************************
 
@@ -391,7 +391,7 @@ namespace CalteRix
                     ret_status = Source.VCAT.CtrlMasterState(FormMain.MasterID, -1, ref FormMain.MasterCurrState);
 					//*********************VCAT****************************
 					
-                    ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->MasterCurrStateError ");
+                    ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->MasterCurrStateError ");
                     if (ret_status != 0)
                     {
                         break;
@@ -400,7 +400,7 @@ namespace CalteRix
                     Application.DoEvents();
                 }
 				
-                ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->ctrl master state ");
+                ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->ctrl master state ");
 				
                 // One running index across all slaves matches the order in which modules were put
                 // into the nesi buffer. Name and info lookups use this index, not k.
@@ -442,7 +442,7 @@ namespace CalteRix
                                 }
 
                                 ret_status = Source.ecxpesi.nesi_findModuleAndPutToBuffer((int)FormMain.ECS_Info[i, j].vendorId, CouplerModuleIdentify);
-                                ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.ecxpesi, ret_status, "nesi->find module and put to buffer ");
+                                ret_status = FormMain.ProcessReturnCodeMsg(API_Type.ecxpesi, ret_status, "nesi->find module and put to buffer ");
                                 if (ret_status != 0)
                                 {
                                     buttonScanSlave.Enabled = true;
@@ -496,7 +496,7 @@ namespace CalteRix
                 ret_status = Source.VCAT.StopMaster(FormMain.MasterID);
 				//*********************VCAT****************************
 				
-                ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->stop master ");
+                ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->stop master ");
                 if (ret_status != 0)
                 {
                     buttonScanSlave.Enabled = true;
@@ -511,7 +511,7 @@ namespace CalteRix
 			//*********************VCAT****************************
             ret_status = Source.VCAT.StartMaster(FormMain.MasterID, (UInt16)FormMain.TreeViewNIC_Index, FormMain.EtherCAT_EngineMode, 5000);
 			//*********************VCAT****************************
-            ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->start master ");
+            ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->start master ");
             if (ret_status != 0)
             {
                 buttonScanSlave.Enabled = true;
@@ -521,7 +521,7 @@ namespace CalteRix
 			//*********************VCAT****************************
             ret_status = Source.VCAT.GetNetworkTopology(FormMain.MasterID, 2, ref FormMain.NetTopology);
 			//*********************VCAT****************************
-            ret_status = FormMain.ProcessReturnCodeMsg((int)API_Type.NexECM, ret_status, "NexECM->GetNetworkTopology  ");
+            ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->GetNetworkTopology  ");
             if (ret_status != 0)
             {
                 buttonScanSlave.Enabled = true;

@@ -585,7 +585,7 @@ namespace CalteRix
             int rc = Source.ecxp.neni_setMasterInfo(ref ENI_MasterInfo);
             // ProcessReturnCodeMsg replaces the raw code, so the checks below test its result
             // rather than the native return value.
-            rc = ProcessReturnCodeMsg(1, rc, "push master info ");
+            rc = ProcessReturnCodeMsg(API_Type.ecxp, rc, "push master info ");
             // When the master info push fails, nothing else is pushed, so mailbox states and init
             // commands never reach a master with stale info.
             if (rc != 0) {
@@ -595,7 +595,7 @@ namespace CalteRix
                 // are no states.
                 if (ENI_MailBoxStateInfo.Cnt > 0) {
                     rc = Source.ecxp.neni_setMasterMailboxStates(ENI_MailBoxStateInfo.Address, ENI_MailBoxStateInfo.Cnt);
-                    rc = ProcessReturnCodeMsg(1, rc, "push master mailbox states ");
+                    rc = ProcessReturnCodeMsg(API_Type.ecxp, rc, "push master mailbox states ");
                     if (rc != 0) {
                         return;
                     }
@@ -607,7 +607,7 @@ namespace CalteRix
                 // commands 0 and 1 are already pushed and 3 and 4 are not.
                 for (int i = 0; i < ENI_MasterInitCmdCnt; i++) {
                     rc = Source.ecxp.neni_pushMasterInitCmd(ref ENI_MasterInitCmd[i]);
-                    rc = ProcessReturnCodeMsg(1, rc, "push master init cmd ");
+                    rc = ProcessReturnCodeMsg(API_Type.ecxp, rc, "push master init cmd ");
                     if (rc != 0) {
                         return;
                     }

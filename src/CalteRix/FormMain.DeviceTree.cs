@@ -409,7 +409,7 @@ namespace CalteRix
 
             retval = ecxp.neni_getMasterInfoEx(ref ENI_MasterInfo);
 			retval = ecxp.neni_getMasterMailboxStates(ref ENI_MailBoxStateInfo.Address, ref ENI_MailBoxStateInfo.Cnt);
-			retval = ProcessReturnCodeMsg(1, retval, "Master->MailboxState ");
+			retval = ProcessReturnCodeMsg(API_Type.ecxp, retval, "Master->MailboxState ");
 			// Any failure stops reading, so the init command array may be left partly filled.
 			if (retval != 0)
 			{
@@ -420,7 +420,7 @@ namespace CalteRix
 			for (ii = 0; ii < ENI_MasterInitCmdCnt; ii++)
 			{
 				retval = ecxp.neni_getMasterInitCmdEx(ii, ref ENI_MasterInitCmd[ii]);
-				retval = ProcessReturnCodeMsg(1, retval, "Master->InitCmd ");
+				retval = ProcessReturnCodeMsg(API_Type.ecxp, retval, "Master->InitCmd ");
 				if (retval != 0)
 				{
 					return;
@@ -448,7 +448,7 @@ namespace CalteRix
 			}
 			else
 			{
-				int retvalue2 = ProcessReturnCodeMsg(1, ENI_SlaveCnt, "Slave Count ");
+				int retvalue2 = ProcessReturnCodeMsg(API_Type.ecxp, ENI_SlaveCnt, "Slave Count ");
 				if (retvalue2 != 0)
 				{
 					return;
@@ -462,7 +462,7 @@ namespace CalteRix
 				try		// make sure not pacify any overflow error
 				{
 					int retvalue = ecxp.neni_getSlaveInfoEx(ii, ref ENI_InputSlaveInfoEx[ii]);
-					retvalue = ProcessReturnCodeMsg(1, retvalue, "Slave Info ");
+					retvalue = ProcessReturnCodeMsg(API_Type.ecxp, retvalue, "Slave Info ");
 					if (retvalue != 0)
 					{
 						return;
@@ -513,21 +513,21 @@ namespace CalteRix
 			{
 				// try to find device from ESI
 				int retvalue = ecxpesi.nesi_findDeviceAndPutToBuffer(ENI_InputSlaveInfoEx[ii].VendorId, ENI_InputSlaveInfoEx[ii].ProductCode, ENI_InputSlaveInfoEx[ii].RevisionNo);
-				retvalue = ProcessReturnCodeMsg(2, retvalue, "nesi->find device and put to buffer ");
+				retvalue = ProcessReturnCodeMsg(API_Type.ecxpesi, retvalue, "nesi->find device and put to buffer ");
 				if (retvalue != 0)
 				{
 					return;
 				}
 				// get Device Name..Eg.EL1004
 				retvalue = ecxpesi.nesi_getDeviceName(ii, Name);
-				retvalue = ProcessReturnCodeMsg(2, retvalue, "nesi->get device name ");
+				retvalue = ProcessReturnCodeMsg(API_Type.ecxpesi, retvalue, "nesi->get device name ");
 				if (retvalue != 0)
 				{
 					return;
 				}
 				// get nesi info and parser
 				retvalue = ecxpesi.nesi_getDeviceInfoData(ii, OrderNumber, DeviceType);
-				retvalue = ProcessReturnCodeMsg(2, retvalue, "nesi->get device info ");
+				retvalue = ProcessReturnCodeMsg(API_Type.ecxpesi, retvalue, "nesi->get device info ");
 				if (retvalue != 0)
 				{
 					return;
@@ -567,7 +567,7 @@ namespace CalteRix
 				for (ii = 0; ii < ESI_Files.Length; ii++)
 				{
 					retvalue = ecxpesi.nesi_parserToBuffer(ESI_Files[ii]);
-					retvalue = ProcessReturnCodeMsg(2, retvalue, "nesi->parse to buffer ");
+					retvalue = ProcessReturnCodeMsg(API_Type.ecxpesi, retvalue, "nesi->parse to buffer ");
 					if (retvalue != 0)
 					{
 						if (DialogResult.Yes == MessageBox.Show("ESI file = " + ESI_Files[ii] + "\r\nnot supported,do you want remove it?",
@@ -602,7 +602,7 @@ namespace CalteRix
 			}
 			if (retvalue != 0)
 			{
-				retvalue = ProcessReturnCodeMsg(1, retvalue, "neni->parser ");
+				retvalue = ProcessReturnCodeMsg(API_Type.ecxp, retvalue, "neni->parser ");
 				if (retvalue != 0)
 				{
 					return;
@@ -668,7 +668,7 @@ namespace CalteRix
 							retvalue = VCAT.StartDriver();
 							if (retvalue != VCAT.SWP_SUCCESS)
 							{
-								retvalue = ProcessReturnCodeMsg(1, retvalue, "NexECM->Start Driver ");
+								retvalue = ProcessReturnCodeMsg(API_Type.ecxp, retvalue, "NexECM->Start Driver ");
 								if (retvalue != 0)
 								{
 									return;

@@ -86,7 +86,7 @@ namespace CalteRix
             // The NIC info is written into the shared array slot for this NIC_ID. On failure the
             // form keeps the cleared fields and is not marked as open.
             result = Source.VCAT.GetNicInfoEx(FormMain.MasterID, (UInt16)NIC_ID, ref FormMain.PNicInfo[NIC_ID]);
-            result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->Get Nic Info ");
+            result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->Get Nic Info ");
             if (result != 0)
             {
                 return;
@@ -213,7 +213,7 @@ namespace CalteRix
                 buttonProcessImageStartRead_Click(sender, e);
             }
 
-            result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->process image read ");
+            result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->process image read ");
             if (result != 0)
             {
                 return;
@@ -323,7 +323,7 @@ namespace CalteRix
             {
                 result = Source.VCAT.RWProcessImage(FormMain.MasterID, 1, offset, Data, ByteCnt);
 
-                result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->write process image ");
+                result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->write process image ");
                 if (result != 0)
                 {
                     buttonProcessImageWrite.Enabled = true;
@@ -395,7 +395,7 @@ namespace CalteRix
             textBoxDataGramWorkingCnt.Text = "";
             if (result != 0)
             {
-                FormMain.ProcessReturnCodeMsg(3, result, "NexECM->set data gram ");
+                FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->set data gram ");
                 textBoxDataGramSetResult.Text = "Fail!";
                 buttonSetDataGram.Enabled = true;
                 return;
@@ -417,7 +417,7 @@ namespace CalteRix
 
             result = Source.VCAT.GetParameter(FormMain.MasterID, (UInt16)Source.VCAT.NEC_PARA_S_ECM_CYCLETIMEUS, ref uValue);
 
-            result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->get parameters ");
+            result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->get parameters ");
             if (result != 0)
             {
                 return;
@@ -427,7 +427,7 @@ namespace CalteRix
 
             result = Source.VCAT.GetParameter(FormMain.MasterID, (UInt16)Source.VCAT.NEC_PARA_S_FRAME_TYPE, ref uValue);
 
-            result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->get parameters ");
+            result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->get parameters ");
             if (result != 0)
             {
                 return;
@@ -456,7 +456,7 @@ namespace CalteRix
             uValue = Convert.ToUInt32(textBoxParameterCyclicTime.Text);
             result = Source.VCAT.SetParameter(FormMain.MasterID, (UInt16)Source.VCAT.NEC_PARA_S_ECM_CYCLETIMEUS, uValue);
 
-            result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->set parameters ");
+            result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->set parameters ");
             if (result != 0)
             {
                 return;
@@ -467,7 +467,7 @@ namespace CalteRix
             uValue = Convert.ToUInt32(comboBoxFrameType.SelectedIndex);
             result = Source.VCAT.SetParameter(FormMain.MasterID, (UInt16)Source.VCAT.NEC_PARA_S_FRAME_TYPE, uValue);
 
-            result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->set parameters ");
+            result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->set parameters ");
             if (result != 0)
             {
                 return;
@@ -510,7 +510,7 @@ namespace CalteRix
                 // because the list holds 0 to SlaveCnt-1 in order.
                 rt_info_slv.slave.__SlaveIndex = (UInt16)comboBoxRT_InfoSlaveIndex.SelectedIndex;
                 result = Source.VCAT.GetRtInfoSlave(FormMain.MasterID, Source.VCAT.RT_INFO_SLAVE, ref rt_info_slv);
-                result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->get rt_info ");
+                result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->get rt_info ");
                 if (result != 0)
                 {
                     MessageBox.Show("get_rt error!");
@@ -537,7 +537,7 @@ namespace CalteRix
                     textBoxRT_InfoRecvByteLen.Text = rt_info_slv.slave.RecvByteLen.ToString();
 
                     result = Source.VCAT.GetRtInfoMaster(FormMain.MasterID, Source.VCAT.RT_INFO_MASTER, ref rt_info_mst);
-                    result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->get rt_info ");
+                    result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->get rt_info ");
                     if (result != 0)
                     {
                         MessageBox.Show("get_rt error!");
@@ -550,7 +550,7 @@ namespace CalteRix
                     }
 
                     result = Source.VCAT.GetRtInfoNETWORK_STATISTICS(FormMain.MasterID, Source.VCAT.RT_INFO_NETWORK_STATISTICS, ref rt_info_nws);
-                    result = FormMain.ProcessReturnCodeMsg(3, result, "NexECM->get rt_info ");
+                    result = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, result, "NexECM->get rt_info ");
                     if (result != 0)
                     {
                         MessageBox.Show("get_rt error!");

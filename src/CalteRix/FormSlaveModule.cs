@@ -2807,7 +2807,7 @@ namespace CalteRix
         {
             int ret = Source.VCAT.ECScanStart(FormMain.MasterID, (UInt16)NIC_ID, FormMain.EtherCAT_EngineMode, 1);
 
-            ret = FormMain.ProcessReturnCodeMsg(3, ret, "NexECM->ECS_ScanStart ");
+            ret = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret, "NexECM->ECS_ScanStart ");
             if (ret != 0)
             {
                 return false;
@@ -2825,7 +2825,7 @@ namespace CalteRix
             int ret = Source.VCAT.ECScanStop(FormMain.MasterID);
 
 
-            ret = FormMain.ProcessReturnCodeMsg(3, ret, "NexECM->ECS_ScanStop ");
+            ret = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret, "NexECM->ECS_ScanStop ");
             if (ret != 0)
             {
             }
@@ -2909,7 +2909,7 @@ namespace CalteRix
             if (StartScanECS())
             {
                 ErrCode = Source.VCAT.SetLocalMemory(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uProcessImageDataOffset, bWriteData, uProcessImageDataSizeOfByte);
-                ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->set local memory ");
+                ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->set local memory ");
                 // The scan is stopped before the error is checked, so it ends on both the success
                 // path and the failure path.
                 StopScanECS();
@@ -2975,7 +2975,7 @@ namespace CalteRix
             if (StartScanECS())
             {
                 ErrCode = Source.VCAT.GetLocalMemory(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uProcessImageDataOffset, bReadData, uProcessImageDataSizeOfByte);
-                ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->get local memory ");
+                ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->get local memory ");
                 // The scan is stopped before the error check so that a failed read still ends the
                 // session.
                 StopScanECS();
@@ -3043,7 +3043,7 @@ namespace CalteRix
             if (StartScanECS())
             {
                 ErrCode = Source.VCAT.GetEscEEPROM(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uProcessImageDataOffset, ref uEEPROM_DataL, ref uEEPROM_DataH);
-                ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->get EEPROM ");
+                ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->get EEPROM ");
                 StopScanECS();
 
                 if (ErrCode != 0)
@@ -3086,7 +3086,7 @@ namespace CalteRix
 
             // The code from the library is replaced by the result of ProcessReturnCodeMsg. The
             // display is redrawn only when that result is zero.
-            ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->process image read ");
+            ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->process image read ");
             if (ErrCode != 0)
             {
                 
@@ -3231,7 +3231,7 @@ namespace CalteRix
             if (FormMain.StartOP)
             {
                 ErrCode = Source.VCAT.RWSlaveProcessImage(FormMain.MasterID, (UInt16)Slave_Cnt_ID, 1, uProcessImageDataOffset, bWriteData, uProcessImageDataSizeOfByte);
-                ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->write process image ");
+                ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->write process image ");
                 if (ErrCode != 0)
                 {
                     buttonProcessImageWrite.Enabled = true;
@@ -3276,7 +3276,7 @@ namespace CalteRix
 
             textBoxSDO_ReadData.Text = "";
 
-            ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->read sdo ");
+            ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->read sdo ");
 
             // The buffer is shown whatever the return code. After a failure it shows the initial
             // zero bytes, and the abort code box carries the device's reason.
@@ -3343,7 +3343,7 @@ namespace CalteRix
             // Unlike local memory access, SDO transfers are not wrapped in
             // StartScanECS/StopScanECS.
             ErrCode = Source.VCAT.SDODownloadEx(FormMain.MasterID, (UInt16)Slave_Cnt_ID, Index, SubIndex, CcsCmdSpecifier, DataLen, pWriteDataBuff, ref AbortCode);
-            ErrCode = FormMain.ProcessReturnCodeMsg(3, ErrCode, "NexECM->write sdo ");
+            ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->write sdo ");
             textBoxSDO_WriteAbortCode.Text = AbortCode.ToString();
 
             buttonSDO_Write.Enabled = true;

@@ -145,7 +145,7 @@ namespace CalteRix
 
             //Root node of TreeView
             FormMain.Layer1_RootTreeNode = FormMain.TV.Nodes.Add("EtherCat Master");  //Master
-            FormMain.Layer1_RootTreeNode.ImageIndex = 0;
+            FormMain.Layer1_RootTreeNode.ImageIndex = (int)ImgLstForTreeView.Master;
             FormMain.Layer1_RootTreeNode.ContextMenuStrip = FormMain.CMS_Master;
             FormMain.Layer1_RootTreeNode.BackColor = Color.Yellow;
 
@@ -203,8 +203,8 @@ namespace CalteRix
                         //start count deivces exit bus at all
                         //TreeViewTop Nodes
                         FormMain.Layer2_NIC_DeviceTreeNode[i] = FormMain.Layer1_RootTreeNode.Nodes.Add(FormMain.PNicInfo[i].Description.ToUpper());
-                        FormMain.Layer2_NIC_DeviceTreeNode[i].ImageIndex = 1;
-                        FormMain.Layer2_NIC_DeviceTreeNode[i].SelectedImageIndex = 1;
+                        FormMain.Layer2_NIC_DeviceTreeNode[i].ImageIndex = (int)ImgLstForTreeView.NIC;
+                        FormMain.Layer2_NIC_DeviceTreeNode[i].SelectedImageIndex = (int)ImgLstForTreeView.NIC;
                         FormMain.Layer2_NIC_DeviceTreeNode[i].Tag = 100 + i;
                         FormMain.Layer2_NIC_DeviceTreeNode[i].ContextMenuStrip = FormMain.CMS_NIC_Node;
 
@@ -318,7 +318,7 @@ namespace CalteRix
                     ret_status = Source.ecxpesi.nesi_getDeviceName((ushort)j, Des_stTmp);
                     // Status -2 is tolerated and the name is still used. Any other error stops the
                     // loop over slaves for this card.
-                    if (ret_status != 0 && ret_status != -2)
+                    if (ret_status != 0 && ret_status != Source.ecxpesi.NESI_DEVICE_NOT_FOUND)
                     {
                         MessageBox.Show(Source.ecxpesi.ErrorCodeMessage(ret_status));
                         break;
@@ -329,7 +329,7 @@ namespace CalteRix
 
                     ret_status = Source.ecxpesi.nesi_getDeviceInfoData((ushort)j, RetDeviceEntryNameTmp, RetDeviceClassNameTmp);
                     // Status -4 is tolerated in the same way for the device info data.
-                    if (ret_status != 0 && ret_status != -4)
+                    if (ret_status != 0 && ret_status != Source.ecxpesi.NESI_UNKNOWN_DEVICE)
                     {
                         MessageBox.Show(Source.ecxpesi.ErrorCodeMessage(ret_status));
                         break;
@@ -374,18 +374,18 @@ namespace CalteRix
                 while (FormMain.ExportTempXml == true) { Application.DoEvents(); };
 
 				//*********************VCAT****************************
-                ret_status = Source.VCAT.LoadNetConfig(FormMain.MasterID, "C:\\temp.xml", 1);
+                ret_status = Source.VCAT.LoadNetConfig(FormMain.MasterID, FormMain.TempEniFile, 1);
 				ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->load network config ");
 				ret_status = Source.VCAT.StartMaster(FormMain.MasterID, (UInt16)FormMain.TreeViewNIC_Index, FormMain.EtherCAT_EngineMode, 5000);
 				ret_status = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ret_status, "NexECM->start master ");
-				ret_status = Source.VCAT.CtrlMasterState(FormMain.MasterID, 2, ref FormMain.MasterCurrState);
+				ret_status = Source.VCAT.CtrlMasterState(FormMain.MasterID, (Int16)MasterState.ECM_STA_PREOP, ref FormMain.MasterCurrState);
 				//*********************VCAT****************************
 
 				FormMain.ProgressBarGoal();
 				
 				// Polls the master state, passing -1 as the request, until it reaches 2. The loop
 				// ends early on any error status so it cannot spin after a failure.
-				while (FormMain.MasterCurrState != 2)
+				while (FormMain.MasterCurrState != (Int16)MasterState.ECM_STA_PREOP)
                 {
 					//*********************VCAT****************************
                     ret_status = Source.VCAT.CtrlMasterState(FormMain.MasterID, -1, ref FormMain.MasterCurrState);
@@ -453,7 +453,7 @@ namespace CalteRix
                                 ret_status = Source.ecxpesi.nesi_getModuleName((ushort)NewModuleIndex, ModuleNameUniquedTmp);
                                 // Any other error ends the list at this module, whose buffer entry is
                                 // still counted so that the next modules keep their index.
-                                if ((ret_status != 0) && (ret_status != -2))
+                                if ((ret_status != 0) && (ret_status != Source.ecxpesi.NESI_DEVICE_NOT_FOUND))
                                 {
                                     MessageBox.Show(Source.ecxpesi.ErrorCodeMessage(ret_status));
                                     CouplerModuleCnt = (byte)k;

@@ -361,12 +361,12 @@ namespace CalteRix
 			}
 
             Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex] = Layer2_NIC_DeviceTreeNode[NIC_Index].Nodes.Add(DeviceName.ToString() + String.Format(" ({0:d})", ENI_InputSlaveInfoEx[DeviceIndex].PhysAddr));
-			Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].ImageIndex = 2;
+			Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].ImageIndex = (int)ImgLstForTreeView.SlaveDevice;
 			// The tag encodes adapter and slave as 1000 * (NIC_Index + 1) + DeviceIndex, e.g.
 			// adapter 0, slave 5 gives 1005. Adapter nodes use 100 + index, so the two ranges stay
 			// apart only while there are fewer than 1000 slaves and fewer than 900 adapters.
 			Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].Tag = 1000 * (NIC_Index + 1) + DeviceIndex;
-			Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].SelectedImageIndex = 2;
+			Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].SelectedImageIndex = (int)ImgLstForTreeView.SlaveDevice;
 			Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].ContextMenuStrip = CMS_Slave;
 		}
 
@@ -494,8 +494,8 @@ namespace CalteRix
 			Layer1_RootTreeNode.Nodes.Clear();
 			Layer1_RootTreeNode.BackColor = System.Drawing.Color.Yellow;
 			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index] = Layer1_RootTreeNode.Nodes.Add(PNicInfo[ENI_NIC_Index].Description.ToUpper());
-			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index].ImageIndex = 1;
-			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index].SelectedImageIndex = 1;
+			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index].ImageIndex = (int)ImgLstForTreeView.NIC;
+			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index].SelectedImageIndex = (int)ImgLstForTreeView.NIC;
 			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index].Tag = 100 + ENI_NIC_Index;
 			Layer2_NIC_DeviceTreeNode[ENI_NIC_Index].ContextMenuStrip = CMS_NIC_Node;
 			// The device and module buffers are cleared before the lookup loop. Device indices in

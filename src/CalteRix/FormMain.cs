@@ -249,7 +249,7 @@ namespace CalteRix {
 
             //Root node of TreeView
             Layer1_RootTreeNode = TV.Nodes.Add("EtherCat Master");
-            Layer1_RootTreeNode.ImageIndex = 0;
+            Layer1_RootTreeNode.ImageIndex = (int)ImgLstForTreeView.Master;
             Layer1_RootTreeNode.ContextMenuStrip = CMS_Master;
             Layer1_RootTreeNode.BackColor = Color.Yellow;
 

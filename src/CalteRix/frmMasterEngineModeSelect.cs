@@ -50,15 +50,15 @@ namespace CalteRix
             INI_Class set_ini = new INI_Class(System.Windows.Forms.Application.StartupPath + @"\CalteRix.ini");
 
             // Defaults to 0 in case neither radio button is checked.
-            FormMain.DriverMode = 0;
+            FormMain.DriverMode = Source.VCAT.MASTER_TYPE_WIN32;
 
             if (radioButtonNonRealTime.Checked == true)
             {
-                FormMain.DriverMode = 0;
+                FormMain.DriverMode = Source.VCAT.MASTER_TYPE_WIN32;
             }
             else if(radioButtonRTX.Checked == true)
             {
-                FormMain.DriverMode = 1;
+                FormMain.DriverMode = Source.VCAT.MASTER_TYPE_RTX;
             }
 
             // Stored as key DriverMode in section System: 0 for non-real-time, 1 for RTX.

@@ -254,7 +254,7 @@ namespace CalteRix
                 data = short.Parse(mesg, System.Globalization.NumberStyles.AllowHexSpecifier);
                 textboxAI_Value[ch].Text = String.Format("{0:0.0 V}", (double)data / (double)AI_Scale);
                 // This moves to the next channel's two bytes.
-                offsetbyte = (UInt16)(offsetbyte + (UInt16)size);
+                offsetbyte = (UInt16)(offsetbyte + size);
             }
         }
 

@@ -68,17 +68,15 @@ namespace CalteRix
         byte GetCouplerModuleCnt(UInt16 SlaveIndex, UInt16 Index, byte SubIndex)
         {
             byte[] ReadBuff;
-            byte ModuleCnt = 0;
             UInt32 RetDataSize = 0;
             int ReturnedValue = 0;
 
             ReadBuff = new byte[4];
 
-            ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)SlaveIndex, Index, SubIndex, (byte)0, 1, ReadBuff, ref RetDataSize);
+            ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, SlaveIndex, Index, SubIndex, 0, 1, ReadBuff, ref RetDataSize);
             FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ReturnedValue, "NexECM->read module count ");
-            ModuleCnt = ReadBuff[0];
 
-            return ModuleCnt;
+            return ReadBuff[0];
         }
 
         /// <summary>
@@ -95,7 +93,7 @@ namespace CalteRix
 
             ReadBuff = new byte[4];
 
-            ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)SlaveIndex, Index, SubIndex, (byte)0, 4, ReadBuff, ref RetDataSize);
+            ReturnedValue = Source.VCAT.SDOUploadEx(FormMain.MasterID, SlaveIndex, Index, SubIndex, 0, 4, ReadBuff, ref RetDataSize);
             FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ReturnedValue, "NexECM->read module identify ");
 
             // The buffer is walked from byte 3 down to byte 0, which puts the last byte received
@@ -315,7 +313,7 @@ namespace CalteRix
                     FormMain.TreeViewNIC_Index = i;
                     FormMain.TreeViewSlaveCnt = (UInt16)FormMain.SlaveCnt[i];
 
-                    ret_status = Source.ecxpesi.nesi_getDeviceName((ushort)j, Des_stTmp);
+                    ret_status = Source.ecxpesi.nesi_getDeviceName(j, Des_stTmp);
                     // Status -2 is tolerated and the name is still used. Any other error stops the
                     // loop over slaves for this card.
                     if (ret_status != 0 && ret_status != Source.ecxpesi.NESI_DEVICE_NOT_FOUND)
@@ -327,7 +325,7 @@ namespace CalteRix
                     Des = Des_stTmp.ToString();
                     FormMain.ENI_InputSlaveInfoEx[j].Name = Des;
 
-                    ret_status = Source.ecxpesi.nesi_getDeviceInfoData((ushort)j, RetDeviceEntryNameTmp, RetDeviceClassNameTmp);
+                    ret_status = Source.ecxpesi.nesi_getDeviceInfoData(j, RetDeviceEntryNameTmp, RetDeviceClassNameTmp);
                     // Status -4 is tolerated in the same way for the device info data.
                     if (ret_status != 0 && ret_status != Source.ecxpesi.NESI_UNKNOWN_DEVICE)
                     {

@@ -748,7 +748,7 @@ namespace CalteRix {
         /// </summary>
         public static void BuildTreeViewModuleNode(int NIC_Index, int DeviceIndex, int ModuleIndex, int EsiModuleIndex, string ModuleClass, string ModuleName) {
             ref DIO_SlaveDeviceModuleInfo module = ref DeviceModule_Info[DeviceIndex, ModuleIndex];
-            int type = (int)VAR.TYPE_TBD;
+            VAR type = VAR.TYPE_TBD;
 
             module.ModuleIdentfy.Name = ModuleName;
             module.RxPdoCnt = 0;
@@ -765,13 +765,13 @@ namespace CalteRix {
             module.AxisCnt = (module.ProfileNo == 0x192) ? 1 : 0;
 
             if (module.AxisCnt > 0) {
-                type = (int)VAR.TYPE_CANDRV;
+                type = VAR.TYPE_CANDRV;
             } else if (module.DI_Cnt > 0 || module.DO_Cnt > 0) {
-                type = (module.DO_Cnt == 0) ? (int)VAR.TYPE_DI : (module.DI_Cnt == 0) ? (int)VAR.TYPE_DO : (int)VAR.TYPE_DIO;
+                type = (module.DO_Cnt == 0) ? VAR.TYPE_DI : (module.DI_Cnt == 0) ? VAR.TYPE_DO : VAR.TYPE_DIO;
             } else if (module.AI_Cnt > 0 || module.AO_Cnt > 0) {
-                type = (module.AO_Cnt == 0) ? (int)VAR.TYPE_AI : (module.AI_Cnt == 0) ? (int)VAR.TYPE_AO : (int)VAR.TYPE_AIO;
+                type = (module.AO_Cnt == 0) ? VAR.TYPE_AI : (module.AI_Cnt == 0) ? VAR.TYPE_AO : VAR.TYPE_AIO;
             }
-            DeviceModuleType[DeviceIndex, ModuleIndex] = type;
+            DeviceModuleType[DeviceIndex, ModuleIndex] = (int)type;
 
             TreeNode node = Layer3_DIO_SlaveTreeNode[NIC_Index, DeviceIndex].Nodes.Add(ModuleName);
             node.ImageIndex = (int)ImgLstForTreeView.SlaveModule;
@@ -1060,7 +1060,7 @@ namespace CalteRix {
                     }
                     Slave_InitCmd_FmmuInitCmdData.Activate = 1;
                     byte[] logical = BitConverter.GetBytes(Slave_InitCmd_FmmuInitCmdData.LogicalStartAddr);
-                    ret = PushSlaveRegisterInitCmd(ref SlaveModuleFmmuInitCmd, physAddr, 0x0600 + 16 * f, (ushort)ecxp.TRANS_PS, "set FMMU" + f.ToString(), new byte[] {
+                    ret = PushSlaveRegisterInitCmd(ref SlaveModuleFmmuInitCmd, physAddr, 0x0600 + 16 * f, ecxp.TRANS_PS, "set FMMU" + f.ToString(), new byte[] {
                         logical[0], logical[1], logical[2], logical[3],
                         (byte)Slave_InitCmd_FmmuInitCmdData.Length, (byte)(Slave_InitCmd_FmmuInitCmdData.Length >> 8),
                         Slave_InitCmd_FmmuInitCmdData.LogicalStartBit, Slave_InitCmd_FmmuInitCmdData.LogicalStopBit,

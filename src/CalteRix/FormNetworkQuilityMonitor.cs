@@ -125,7 +125,6 @@ namespace CalteRix
         private void timer_Tick(object sender, EventArgs e)
         {
             int i = 0;
-            int Status = 0;
             byte Cmd = 0;            
             ushort Dir = 0;
             ushort Addr = 0;
@@ -137,8 +136,8 @@ namespace CalteRix
             if (!FormMain.StartOP)
                 return;
             Cmd = 4;
-            Addr = (ushort)0x130;
-            Length = (ushort)2;
+            Addr = 0x130;
+            Length = 2;
             // Both buffers hold the Length bytes of the AL status register.
             Buf = new byte[Length];
             Read = new byte[Length];
@@ -147,7 +146,7 @@ namespace CalteRix
                 // Each row is addressed by the physical address from the ENI input slave info, not
                 // by its row index; rows past the slaves that info holds are not polled.
                 Dir = (ushort)FormMain.ENI_InputSlaveInfoEx[i].PhysAddr;
-                Status = VCAT.SendDatagram(FormMain.MasterID, Cmd, (ushort)Dir, (ushort)Addr, (ushort)Length, Read, Buf, ref WKC);
+                VCAT.SendDatagram(FormMain.MasterID, Cmd, Dir, Addr, Length, Read, Buf, ref WKC);
                 // Counts every attempt, whatever SendDatagram returns.
                 SendFrameCnt[i]++;
                 // Only a working counter of exactly 1 counts as answered; any other value counts

@@ -432,11 +432,11 @@ namespace Source
     [StructLayout(LayoutKind.Sequential)]
     public struct NICI
     {
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = (int)(128))]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
         public string Name;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = (int)(128))]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
         public string Description;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)(6))]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
         public byte[] Mac;
     }
     #endregion
@@ -498,15 +498,15 @@ namespace Source
         /// The marshaler requires these arrays to hold exactly 256 elements. A shorter managed
         /// array fails when the struct is marshaled.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)(256))]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
         public byte[] SlaveParent;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)(256))]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
         public byte[] SlaveParentPort;
         /// <summary>
         /// Element i of each of the three arrays describes the same slave, so at most 256 slaves
         /// fit.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)(256))]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
         public UInt32[] SlavePdelay;
     }
     #endregion

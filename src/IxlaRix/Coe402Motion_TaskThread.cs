@@ -43,7 +43,7 @@ namespace IxlaRix
                     return;
                 }
 
-                this.ret = (int)Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
+                this.ret = Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
                 if (this.ret != 0)
                 {
                     return;
@@ -62,7 +62,7 @@ namespace IxlaRix
                     // sleeping.
                     if (this.Suspend == true)
                     {
-                        this.ret = (int)Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
+                        this.ret = Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
                         if (this.ret != 0)
                         {
                             return;
@@ -82,7 +82,7 @@ namespace IxlaRix
                     return;
                 }
 
-                this.ret = (int)Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
+                this.ret = Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
                 if (this.ret != 0)
                 {
                     return;
@@ -97,7 +97,7 @@ namespace IxlaRix
                     }
                     if (this.Suspend == true)
                     {
-                        this.ret = (int)Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
+                        this.ret = Source.NexCoeMotion.NEC_CoE402GetStatusWord(this.AxisID, ref this.Status);
                         if (this.ret != 0)
                         {
                             return;

@@ -72,11 +72,7 @@ namespace Source
         public const uint OPT_IMV = 0x10000000;         //Include "Maximun speed in HomeEx()
         public const uint OPT_IAC = 0x20000000;         //Include "Acceleration" in HomeEx()
         public const uint OPT_IZV = 0x40000000;         //Include "Zero speed" in HomeEx()
-        /// <summary>
-        /// Int32.MinValue reinterpreted as uint gives 0x80000000, the top bit. unchecked is needed
-        /// so the constant conversion compiles.
-        /// </summary>
-        public const uint OPT_IOF = unchecked((uint)Int32.MinValue);    //Include "Offset" in HomeEx()
+        public const uint OPT_IOF = 0x80000000;    //Include "Offset" in HomeEx()
         #endregion
 
         #region Dll_Path        

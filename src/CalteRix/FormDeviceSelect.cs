@@ -131,13 +131,13 @@ namespace CalteRix
             FormMain.NewCompoments(NICAvailableNum);
 
             //system.text.stringbuilder variable used as temp buffer to get return string, must be initialized(64 bytes is enough)
-            System.Text.StringBuilder Des_stTmp = new System.Text.StringBuilder(64);
+            System.Text.StringBuilder RetDeviceNameTmp = new System.Text.StringBuilder(64);
             System.Text.StringBuilder ModuleNameUniquedTmp = new System.Text.StringBuilder(64);
-            System.Text.StringBuilder RetModuleEntryNameTmp = new System.Text.StringBuilder(64);
-            System.Text.StringBuilder RetModuleClassNameTmp = new System.Text.StringBuilder(64);
+            System.Text.StringBuilder RetModuleClassTmp = new System.Text.StringBuilder(64);
+            System.Text.StringBuilder RetModuleTypeTmp = new System.Text.StringBuilder(64);
 
-            System.Text.StringBuilder RetDeviceEntryNameTmp = new System.Text.StringBuilder(64);
-            System.Text.StringBuilder RetDeviceClassNameTmp = new System.Text.StringBuilder(64);
+            System.Text.StringBuilder RetDevicePhysicsTmp = new System.Text.StringBuilder(64);
+            System.Text.StringBuilder RetDeviceTypeTmp = new System.Text.StringBuilder(64);
 
             FormMain.TV.Nodes.Clear();
 
@@ -313,7 +313,7 @@ namespace CalteRix
                     FormMain.TreeViewNIC_Index = i;
                     FormMain.TreeViewSlaveCnt = (UInt16)FormMain.SlaveCnt[i];
 
-                    ret_status = Source.ecxpesi.nesi_getDeviceName(j, Des_stTmp);
+                    ret_status = Source.ecxpesi.nesi_getDeviceName(j, RetDeviceNameTmp);
                     // Status -2 is tolerated and the name is still used. Any other error stops the
                     // loop over slaves for this card.
                     if (ret_status != 0 && ret_status != Source.ecxpesi.NESI_DEVICE_NOT_FOUND)
@@ -322,10 +322,10 @@ namespace CalteRix
                         break;
                     }
 
-                    Des = Des_stTmp.ToString();
+                    Des = RetDeviceNameTmp.ToString();
                     FormMain.ENI_InputSlaveInfoEx[j].Name = Des;
 
-                    ret_status = Source.ecxpesi.nesi_getDeviceInfoData(j, RetDeviceEntryNameTmp, RetDeviceClassNameTmp);
+                    ret_status = Source.ecxpesi.nesi_getDeviceInfoData(j, RetDevicePhysicsTmp, RetDeviceTypeTmp);
                     // Status -4 is tolerated in the same way for the device info data.
                     if (ret_status != 0 && ret_status != Source.ecxpesi.NESI_UNKNOWN_DEVICE)
                     {
@@ -333,7 +333,7 @@ namespace CalteRix
                         break;
                     }
 
-                    Des = RetDeviceEntryNameTmp.ToString();
+                    Des = RetDevicePhysicsTmp.ToString();
                     st = Des.ToCharArray();
                     // Each character of the entry name is stored as one byte, keeping only the low
                     // byte of the char; a name longer than the five bytes is cut to them.
@@ -343,7 +343,7 @@ namespace CalteRix
                         FormMain.ENI_InputSlaveInfoEx[j].Physics[k] = (byte)st[k];
                     }
 
-                    Des = RetDeviceClassNameTmp.ToString();
+                    Des = RetDeviceTypeTmp.ToString();
 
                     // Auto-increment addresses count down from 0 in bus order. Slave 0 gets 0,
                     // slave 1 gets 0xFFFF, slave 2 gets 0xFFFE.
@@ -351,7 +351,7 @@ namespace CalteRix
                     // Physical addresses are the configured base plus the slave's bus position.
                     FormMain.ENI_InputSlaveInfoEx[j].PhysAddr = (UInt16)(FormMain.SlaveModule_StartBaseAddr + j);
 
-                    FormMain.BuildTreeViewDeviceNode(i, j, Des, Des_stTmp.ToString());
+                    FormMain.BuildTreeViewDeviceNode(i, j, Des, RetDeviceNameTmp.ToString());
 
 
                     if (FormMain.DIO_Info[i, j].Slots.SlotIndexIncrement > 0)
@@ -459,8 +459,8 @@ namespace CalteRix
                                     break;
                                 }
 
-                                Source.ecxpesi.nesi_getModuleInfoData((ushort)NewModuleIndex, ref FormMain.DeviceModule_Info[j, k].ModuleIdentfy.ModulePdoGroup, RetModuleEntryNameTmp, RetModuleClassNameTmp);
-                                FormMain.DeviceModule_Info[j, k].ModuleIdentfy.ModuleClass = RetModuleEntryNameTmp.ToString();
+                                Source.ecxpesi.nesi_getModuleInfoData((ushort)NewModuleIndex, ref FormMain.DeviceModule_Info[j, k].ModuleIdentfy.ModulePdoGroup, RetModuleClassTmp, RetModuleTypeTmp);
+                                FormMain.DeviceModule_Info[j, k].ModuleIdentfy.ModuleClass = RetModuleClassTmp.ToString();
 
                                 //Calculate offset 
                                 if (k == 0)

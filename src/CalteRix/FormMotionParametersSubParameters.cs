@@ -520,7 +520,7 @@ namespace CalteRix
             string strtmp = "";
             ushort ObjIndex = 0;
             byte SubIndex = 0;
-            byte JustOne = 0;
+            byte CompleteAccess = 0;
             ushort ObjDataLen = 0;
             uint AbortCode = 0;
             byte[] ObjData;
@@ -570,7 +570,7 @@ namespace CalteRix
                             (ushort)Slave_Cnt_ID,
                             ObjIndex,
                             SubIndex,
-                            JustOne,
+                            CompleteAccess,
                             ObjDataLen,
                             ObjData,
                             ref AbortCode);

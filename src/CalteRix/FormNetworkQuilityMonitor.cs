@@ -126,11 +126,11 @@ namespace CalteRix
         {
             int i = 0;
             byte Cmd = 0;            
-            ushort Dir = 0;
+            ushort PhysAddr = 0;
             ushort Addr = 0;
             ushort Length = 0;
             ushort WKC = 0;
-            byte[] Buf,Read;
+            byte[] ReadData,WriteData;
 
             // Does nothing while the network is not in operation, though the timer keeps running.
             if (!FormMain.StartOP)
@@ -139,14 +139,14 @@ namespace CalteRix
             Addr = 0x130;
             Length = 2;
             // Both buffers hold the Length bytes of the AL status register.
-            Buf = new byte[Length];
-            Read = new byte[Length];
+            ReadData = new byte[Length];
+            WriteData = new byte[Length];
             for (i = 0; i < SlaveCnt && i < FormMain.ENI_InputSlaveInfoEx.Length; i++)
             {
                 // Each row is addressed by the physical address from the ENI input slave info, not
                 // by its row index; rows past the slaves that info holds are not polled.
-                Dir = (ushort)FormMain.ENI_InputSlaveInfoEx[i].PhysAddr;
-                VCAT.SendDatagram(FormMain.MasterID, Cmd, Dir, Addr, Length, Read, Buf, ref WKC);
+                PhysAddr = (ushort)FormMain.ENI_InputSlaveInfoEx[i].PhysAddr;
+                VCAT.SendDatagram(FormMain.MasterID, Cmd, PhysAddr, Addr, Length, WriteData, ReadData, ref WKC);
                 // Counts every attempt, whatever SendDatagram returns.
                 SendFrameCnt[i]++;
                 // Only a working counter of exactly 1 counts as answered; any other value counts
@@ -156,7 +156,7 @@ namespace CalteRix
                     RecvFrameCnt[i]++;
                     // An answered frame whose first byte is not 0x08 is also counted as error
                     // data.
-                    if (Buf[0] != 0x08)
+                    if (ReadData[0] != 0x08)
                         UnknownFrameCnt[i]++;
                 }
                 // Recv is only ever incremented after Send for the same slave, and Clear resets

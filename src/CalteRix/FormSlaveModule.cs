@@ -2837,8 +2837,8 @@ namespace CalteRix
             int iIdx = 0;
             int ErrCode;
 
-            UInt16 uProcessImageDataSizeOfByte;
-            UInt16 uProcessImageDataOffset;
+            UInt16 uLocalMemoryDataSizeOfByte;
+            UInt16 uLocalMemoryDataOffset;
 
             string sDataPre;
             byte[] bWriteData;
@@ -2852,9 +2852,9 @@ namespace CalteRix
             try
             {
                 /* translate */
-                uProcessImageDataSizeOfByte = Convert.ToUInt16(textBoxLocalMemorySetDataSize.Text);
+                uLocalMemoryDataSizeOfByte = Convert.ToUInt16(textBoxLocalMemorySetDataSize.Text);
 
-                bWriteData = new byte[uProcessImageDataSizeOfByte];
+                bWriteData = new byte[uLocalMemoryDataSizeOfByte];
 
                 // An offset containing "0x" is parsed as hex from the characters after the prefix. Any
                 // other text is parsed as decimal. Both must fit UInt16, so "0x10" and "16" give the
@@ -2866,24 +2866,24 @@ namespace CalteRix
                     if (iIdx >= 0)
                     {
                         iIdx += 2;
-                        uProcessImageDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                        uLocalMemoryDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
                     }
                     else
                     {
-                        uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
+                        uLocalMemoryDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
                     }
 
                 }
                 else
                 {
-                    uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
+                    uLocalMemoryDataOffset = Convert.ToUInt16(textBoxLocalMemorySetOffset.Text);
                 }
 
                 // Each byte is taken as the two characters right after the next "0x". The text is then
                 // cut past them, so "0x00 0x1F" yields 0x00 then 0x1F. Any separators between items
                 // are skipped.
                 sDataPre = textBoxLocalMemorySetData.Text;
-                for (i = 0; i < uProcessImageDataSizeOfByte; i++)
+                for (i = 0; i < uLocalMemoryDataSizeOfByte; i++)
                 {
                     // When no "0x" is left, IndexOf gives -1 and reading starts at index 1 of the
                     // remaining text.
@@ -2908,7 +2908,7 @@ namespace CalteRix
             // nothing is written and the result box stays empty.
             if (StartScanECS())
             {
-                ErrCode = Source.VCAT.SetLocalMemory(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uProcessImageDataOffset, bWriteData, uProcessImageDataSizeOfByte);
+                ErrCode = Source.VCAT.SetLocalMemory(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uLocalMemoryDataOffset, bWriteData, uLocalMemoryDataSizeOfByte);
                 ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->set local memory ");
                 // The scan is stopped before the error is checked, so it ends on both the success
                 // path and the failure path.
@@ -2936,8 +2936,8 @@ namespace CalteRix
 
             int ErrCode;
 
-            UInt16 uProcessImageDataSizeOfByte;
-            UInt16 uProcessImageDataOffset;
+            UInt16 uLocalMemoryDataSizeOfByte;
+            UInt16 uLocalMemoryDataOffset;
 
             string sDataPre;
             byte[] bReadData;
@@ -2947,9 +2947,9 @@ namespace CalteRix
             textBoxLocalMemoryGetResult.Text = "";
             textBoxLocalMemoryGetData.Text = "";
 
-            uProcessImageDataSizeOfByte = Convert.ToUInt16(textBoxLocalMemoryGetDataSize.Text);
+            uLocalMemoryDataSizeOfByte = Convert.ToUInt16(textBoxLocalMemoryGetDataSize.Text);
 
-            bReadData = new byte[uProcessImageDataSizeOfByte];
+            bReadData = new byte[uLocalMemoryDataSizeOfByte];
 
 
             if (textBoxLocalMemoryGetOffset.Text.Contains("0x"))
@@ -2959,22 +2959,22 @@ namespace CalteRix
                 if (iIdx >= 0)
                 {
                     iIdx += 2;
-                    uProcessImageDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                    uLocalMemoryDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
                 }
                 else
                 {
-                    uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemoryGetOffset.Text);
+                    uLocalMemoryDataOffset = Convert.ToUInt16(textBoxLocalMemoryGetOffset.Text);
                 }
 
             }
             else
             {
-                uProcessImageDataOffset = Convert.ToUInt16(textBoxLocalMemoryGetOffset.Text);
+                uLocalMemoryDataOffset = Convert.ToUInt16(textBoxLocalMemoryGetOffset.Text);
             }
 
             if (StartScanECS())
             {
-                ErrCode = Source.VCAT.GetLocalMemory(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uProcessImageDataOffset, bReadData, uProcessImageDataSizeOfByte);
+                ErrCode = Source.VCAT.GetLocalMemory(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uLocalMemoryDataOffset, bReadData, uLocalMemoryDataSizeOfByte);
                 ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->get local memory ");
                 // The scan is stopped before the error check so that a failed read still ends the
                 // session.
@@ -2987,7 +2987,7 @@ namespace CalteRix
                     return;
                 }
                 textBoxLocalMemoryGetData.Text = "";
-                for (i = 0; i < uProcessImageDataSizeOfByte; i++)
+                for (i = 0; i < uLocalMemoryDataSizeOfByte; i++)
                 {
                     textBoxLocalMemoryGetData.Text += string.Format("0x{0:X2} ", bReadData[i]);
                 }
@@ -3006,7 +3006,7 @@ namespace CalteRix
             int iIdx = 0;
             int ErrCode;
 
-            UInt16 uProcessImageDataOffset;
+            UInt16 uEEPROM_DataOffset;
 
             string sDataPre;
 
@@ -3027,22 +3027,22 @@ namespace CalteRix
                 if (iIdx >= 0)
                 {
                     iIdx += 2;
-                    uProcessImageDataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
+                    uEEPROM_DataOffset = Convert.ToUInt16(int.Parse(sDataPre.Substring(iIdx, sDataPre.Length - iIdx).Trim(), System.Globalization.NumberStyles.AllowHexSpecifier));
                 }
                 else
                 {
-                    uProcessImageDataOffset = Convert.ToUInt16(textBoxEEPROM_OffsetGet.Text);
+                    uEEPROM_DataOffset = Convert.ToUInt16(textBoxEEPROM_OffsetGet.Text);
                 }
 
             }
             else
             {
-                uProcessImageDataOffset = Convert.ToUInt16(textBoxEEPROM_OffsetGet.Text);
+                uEEPROM_DataOffset = Convert.ToUInt16(textBoxEEPROM_OffsetGet.Text);
             }
 
             if (StartScanECS())
             {
-                ErrCode = Source.VCAT.GetEscEEPROM(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uProcessImageDataOffset, ref uEEPROM_DataL, ref uEEPROM_DataH);
+                ErrCode = Source.VCAT.GetEscEEPROM(FormMain.MasterID, (UInt16)Slave_Cnt_ID, uEEPROM_DataOffset, ref uEEPROM_DataL, ref uEEPROM_DataH);
                 ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->get EEPROM ");
                 StopScanECS();
 
@@ -3256,7 +3256,7 @@ namespace CalteRix
 
             UInt16 Index = 0;
             byte SubIndex = 0;
-            byte CcsCmdSpecifier = 0;
+            byte CtrlFlag = 0;
             UInt32 DataLen = 0;
             byte[] pReadDataBuff;
             UInt32 AbortCode = 0;
@@ -3266,13 +3266,13 @@ namespace CalteRix
             Index = Convert.ToUInt16(int.Parse(textBoxSDO_Read_Index.Text, System.Globalization.NumberStyles.AllowHexSpecifier));
             SubIndex = Convert.ToByte(textBoxSDO_Read_SubIndex.Text);
             DataLen = Convert.ToUInt32(textBoxSDO_ReadDataLength.Text);
-            CcsCmdSpecifier = Convert.ToByte(textBoxSDO_ReadCtrlFlag.Text);
+            CtrlFlag = Convert.ToByte(textBoxSDO_ReadCtrlFlag.Text);
             // The buffer size comes from the Data Len box, so the upload returns at most that many
             // bytes.
             pReadDataBuff = new byte[DataLen];
 
 
-            ErrCode = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)Slave_Cnt_ID, Index, SubIndex, CcsCmdSpecifier, DataLen, pReadDataBuff, ref AbortCode);
+            ErrCode = Source.VCAT.SDOUploadEx(FormMain.MasterID, (UInt16)Slave_Cnt_ID, Index, SubIndex, CtrlFlag, DataLen, pReadDataBuff, ref AbortCode);
 
             textBoxSDO_ReadData.Text = "";
 
@@ -3303,7 +3303,7 @@ namespace CalteRix
             UInt16 Index = 0;
             UInt16 uIdxTmp = 0;
             byte SubIndex = 0;
-            byte CcsCmdSpecifier = 0;
+            byte CtrlFlag = 0;
             UInt32 DataLen = 0;
             byte[] pWriteDataBuff;
             UInt32 AbortCode = 0;
@@ -3315,7 +3315,7 @@ namespace CalteRix
             Index = Convert.ToUInt16(int.Parse(textBoxSDO_WriteIndex.Text, System.Globalization.NumberStyles.AllowHexSpecifier));
             SubIndex = Convert.ToByte(textBoxSDO_WriteSubIndex.Text);
             DataLen = Convert.ToUInt32(textBoxSDO_WriteDataLength.Text);
-            CcsCmdSpecifier = Convert.ToByte(textBoxSDO_WriteCtrlFlag.Text);
+            CtrlFlag = Convert.ToByte(textBoxSDO_WriteCtrlFlag.Text);
             pWriteDataBuff = new byte[DataLen];
 
             sDataPre = textBoxSDO_WriteData.Text;
@@ -3342,7 +3342,7 @@ namespace CalteRix
 
             // Unlike local memory access, SDO transfers are not wrapped in
             // StartScanECS/StopScanECS.
-            ErrCode = Source.VCAT.SDODownloadEx(FormMain.MasterID, (UInt16)Slave_Cnt_ID, Index, SubIndex, CcsCmdSpecifier, DataLen, pWriteDataBuff, ref AbortCode);
+            ErrCode = Source.VCAT.SDODownloadEx(FormMain.MasterID, (UInt16)Slave_Cnt_ID, Index, SubIndex, CtrlFlag, DataLen, pWriteDataBuff, ref AbortCode);
             ErrCode = FormMain.ProcessReturnCodeMsg(API_Type.NexECM, ErrCode, "NexECM->write sdo ");
             textBoxSDO_WriteAbortCode.Text = AbortCode.ToString();
 

@@ -221,10 +221,10 @@ namespace Source
 
         #region Return Error Message
         //Return Error Message
-        public static String ErrorCodeMessage(Int32 Index)
+        public static String ErrorCodeMessage(Int32 Code)
         {
             String ReString = "";
-            switch (Index)
+            switch (Code)
             {
                 case 0:
                     ReString = "No Error!";

@@ -448,7 +448,7 @@ namespace Source
         /// <param name="SlaveAddr">Slave physical address.</param>
         /// <param name="Offset">Offset address of the digital input / output.</param>
         /// <param name="SizeByte">Digital input / output of bytes needed.</param>
-        /// <param name="DoData">Data buffer.</param>
+        /// <param name="DiData">Data buffer.</param>
         /// <returns>The error code of the function is as follows:</returns>
         [DllImport(ECM_DLL)]
         public static extern Int32 GetDi(
@@ -456,7 +456,7 @@ namespace Source
             UInt16 SlaveAddr,                   //IN:Slave physical address
             UInt16 Offset,                      //IN:Offset address of the digital input/output
             UInt16 SizeByte,                    //IN:Digital input / output of bytes needed
-            byte[] DoData                     //OUT:Data buffer
+            byte[] DiData                     //OUT:Data buffer
             );
 
         /// <summary>
@@ -851,9 +851,9 @@ namespace Source
         /// <summary>
         /// Get the name of an error code.
         /// </summary>
-        /// <param name="Index">Error code.</param>
+        /// <param name="Code">Error code.</param>
         /// <returns>Error name followed by the code.</returns>
-        public static string ErrorCodeMessage(int Index)
+        public static string ErrorCodeMessage(int Code)
         {
             // Every branch of the switch, including default, assigns message, so this starting
             // value never reaches the caller.
@@ -861,7 +861,7 @@ namespace Source
             // Case labels must be distinct constants. Adding a new ECERR_ constant that reuses an
             // existing value and giving it its own case stops this switch from compiling. Order
             // does not matter, so the -23 and -24 cases placed after the RT block still match.
-            switch (Index)
+            switch (Code)
             {
                 // Success is formatted like any other code, so the result is "No Error!(0)" rather
                 // than an empty string.
@@ -918,7 +918,7 @@ namespace Source
             // The raw code is always appended, so two codes with the same label can still be told
             // apart. For example, -10003 gives "ECEER_RT_RX_SOCKET(-10003)". Int32.ToString() uses
             // the current culture's number format, so the minus sign follows the thread culture.
-            message = message + "(" + Index.ToString() + ")";
+            message = message + "(" + Code.ToString() + ")";
             // Never returns null. The result always ends with "(code)".
             return message;
         }

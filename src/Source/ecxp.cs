@@ -420,11 +420,11 @@ namespace Source
         /// Maps a library return code to display text; any value outside the known codes, positive
         /// ones included, gives "Unknow Error!".
         /// </summary>
-        public static String ErrorCodeMessage(int Index)
+        public static String ErrorCodeMessage(int Code)
         {
             String Message = "";
 
-            switch (Index)
+            switch (Code)
             {
                 case EXCP_SUCCESS:
                     Message = "No Error!";

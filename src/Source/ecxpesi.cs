@@ -247,10 +247,10 @@ namespace Source
     /// Maps a status code to display text. Any value outside the five known codes, including
     /// positive values, falls through to the default message.
     /// </summary>
-    public static string ErrorCodeMessage (int Index)
+    public static string ErrorCodeMessage (int Code)
     {
       string rv = "";
-      switch (Index)
+      switch (Code)
       {
         case NESI_NO_ERROR:
           rv = "No Error!";

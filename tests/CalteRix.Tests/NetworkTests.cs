@@ -239,13 +239,13 @@ namespace CalteRix.Tests
                 TextBox[] sent = Ui.Field<TextBox[]>(monitor, "textBoxSendFrameCnt");
                 TextBox[] received = Ui.Field<TextBox[]>(monitor, "textBoxRecvFrameCnt");
                 TextBox[] lost = Ui.Field<TextBox[]>(monitor, "textBoxLostFrameCnt");
-                TextBox[] error = Ui.Field<TextBox[]>(monitor, "textBoxUnknownFrameCnt");
+                TextBox[] unknown = Ui.Field<TextBox[]>(monitor, "textBoxUnknownFrameCnt");
                 for (int i = 0; i < 5; i++)
                 {
                     Assert.NotEqual("0", sent[i].Text);
                     Assert.Equal(sent[i].Text, received[i].Text);
                     Assert.Equal("0", lost[i].Text);
-                    Assert.Equal("0", error[i].Text);
+                    Assert.Equal("0", unknown[i].Text);
                 }
                 Assert.Null(sent[5]);
                 main.Close();

@@ -84,8 +84,8 @@ namespace CalteRix.Tests
                 Ui.ImportEni(main, Ui.DataFile("classify/classify_eni.xml"));
                 string[] expected = { "TYPE_DI", "TYPE_DO", "TYPE_DIO", "TYPE_ERROR", "TYPE_AI", "TYPE_AO", "TYPE_AIO",
                     "TYPE_CANDRV", "TYPE_ERROR", "TYPE_TBD" };
-                System.Type var = typeof(FormMain).Assembly.GetType("CalteRix.VAR");
-                Assert.Equal(expected, Enumerable.Range(0, expected.Length).Select(i => System.Enum.GetName(var, FormMain.ModuleType[0, i])));
+                System.Type moduleTypes = typeof(FormMain).Assembly.GetType("CalteRix.VAR");
+                Assert.Equal(expected, Enumerable.Range(0, expected.Length).Select(i => System.Enum.GetName(moduleTypes, FormMain.ModuleType[0, i])));
                 // A device no rule classes is listed as Unknown.
                 Assert.Equal("Unknown (1010)", Ui.SlaveNodeTexts(main)[9]);
                 Assert.True(FormMain.HaveReadModule && FormMain.HaveWriteModule && FormMain.HaveReadWriteModule);

@@ -8,7 +8,7 @@ namespace CalteRix.Tests
     public class StartTests
     {
         [Fact]
-        public void MainWindowIsJoined()
+        public void MainWindowShowsMenusAndTree()
         {
             Ui.Run(() =>
             {

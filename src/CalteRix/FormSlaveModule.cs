@@ -27,7 +27,8 @@ namespace CalteRix
 
         string ProcessImageReadDataLine;  
         /// <summary>
-        /// Holds one string per eight-byte line, sized by the start handler to size/8+1.
+        /// Holds one string per eight-byte line, sized by the start handler to one per started
+        /// group of eight bytes.
         /// </summary>
         string[] ProcessImageReadDatalines;
         /// <summary>
@@ -3203,7 +3204,7 @@ namespace CalteRix
                 uProcessImageDataOffset = Convert.ToUInt16(textBoxProcessImageWriteOffset.Text);
             }
             
-            // This uses the same "0x"-prefixed two-digit parsing as the local memory Set. Here a
+            // This uses the same "0x"-prefixed two-digit parsing as the local memory Set. As there, a
             // parse failure is caught, reported, and ends the click with "Write Fail!" before
             // anything is sent.
             sDataPre = textBoxProcessImageWriteData.Text;

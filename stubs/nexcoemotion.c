@@ -2,10 +2,10 @@
  * nexcoemotion.c - stand-in for the CiA402 motion library (NexCoeMotion.dll).
  *
  * Written for this project (CalteRix under Mono on Linux) from its one caller,
- * src/IxlaRix/Coe402Motion_TaskThread.cs; it is
- * not the vendor's library and copies none of its code. A plain stand-in: it
- * keeps a simulated position per axis and lets a point-to-point move take a
- * time that follows from its parameters. It is not a motion profile generator.
+ * src/IxlaRix/Coe402Motion_TaskThread.cs; it is not the vendor's library and
+ * copies none of its code. A plain stand-in: it keeps a simulated position per
+ * axis and lets a point-to-point move take a time that follows from its
+ * parameters. It is not a motion profile generator.
  *
  * Built as libNexCoeMotion.so (Mono probes it for DllImport("NexCoeMotion.dll")):
  *   gcc -shared -fPIC -O2 -Wall -o libNexCoeMotion.so stubs/nexcoemotion.c -lpthread -lm

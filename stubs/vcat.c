@@ -3,10 +3,9 @@
  * behind it: the network cards and the line of slaves on the wire.
  *
  * Written for this project (CalteRix under Mono on Linux) from the managed
- * callers in src/; it is not the
- * vendor's driver and copies none of its code. It is a plain stand-in, not a
- * simulator of EtherCAT timing: state is kept in memory between calls and
- * every happy path returns 0.
+ * callers in src/; it is not the vendor's driver and copies none of its code.
+ * It is a plain stand-in, not a simulator of EtherCAT timing: state is kept in
+ * memory between calls and every happy path returns 0.
  *
  * Built as libVCAT.so (Mono probes libVCAT.so for DllImport("VCAT.dll")):
  *   gcc -shared -fPIC -O2 -Wall -o libVCAT.so stubs/vcat.c -lpthread

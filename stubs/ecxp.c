@@ -427,7 +427,7 @@ static int nodes_add(node_list *l, xmlNodePtr node)
     return 1;
 }
 
-static void parser_opts_init(void)
+static void init_parser_once(void)
 {
     static int done;
     if (!done) {
@@ -442,7 +442,7 @@ static xmlDocPtr read_xml(const char *file, int *rc)
     struct stat st;
     int fd;
     xmlDocPtr doc;
-    parser_opts_init();
+    init_parser_once();
     *rc = 1;
     if (!file || !*file)
         return NULL;
@@ -1299,7 +1299,7 @@ static xmlDocPtr new_eni_doc(void)
 /* Config element of the global document, created empty when there is none. */
 static xmlNodePtr config(void)
 {
-    parser_opts_init();
+    init_parser_once();
     if (!eni)
         eni = new_eni_doc();
     return kid(xmlDocGetRootElement(eni), "Config");
@@ -1323,7 +1323,7 @@ static xmlNodePtr config_ro(void)
 
 EXPORT void neni_resetEniDataStruct(void)
 {
-    parser_opts_init();
+    init_parser_once();
     if (eni)
         xmlFreeDoc(eni);
     eni = new_eni_doc();

@@ -203,11 +203,9 @@ static int      g_loaded;                 /* network file read */
 static int      g_nslaves;                /* slaves on the wire (card 0) */
 static slave_t  g_slaves[MAX_SLAVES];
 
-static int      g_driver_started;
 static int      g_rtx_loaded;
 
 static uint16_t g_scan_card;              /* card of the last ECScanStart */
-static int      g_scan_active;
 static uint16_t g_master_card;            /* card of the running / last master */
 static int      g_state;                  /* 0 stopped, 1 INIT .. 4 OP */
 
@@ -658,17 +656,11 @@ int32_t LoadRtxApp(const char *RtxFileName)
 
 int32_t StartDriver(void)
 {
-    LOCK();
-    g_driver_started = 1;
-    UNLOCK();
     return ECERR_SUCCESS;
 }
 
 void StopDriver(void)
 {
-    LOCK();
-    g_driver_started = 0;
-    UNLOCK();
 }
 
 /* ---- parameters --------------------------------------------------------- */
@@ -781,7 +773,6 @@ int32_t ECScanStart(uint16_t MasterId, uint16_t NicIndex, int32_t Mode, int32_t 
         rc = ECERR_NIC_INDEX;
     } else {
         g_scan_card = NicIndex;
-        g_scan_active = 1;
     }
     UNLOCK();
     return rc;
@@ -793,8 +784,6 @@ int32_t ECScanStop(uint16_t MasterId)
     LOCK();
     if (!master_ok(MasterId))
         rc = ECERR_MASTER_ID;
-    else
-        g_scan_active = 0;
     UNLOCK();
     return rc;
 }
@@ -1109,11 +1098,11 @@ int32_t SendDatagram(uint16_t MasterId, uint8_t Cmd, uint16_t Adp, uint16_t Ado,
     } else {
         int count = slaves_on(g_master_card);
         uint16_t wkc = 0;
-        static uint8_t tmp[65535];   /* used under the lock only */
+        static uint8_t frame[65535];   /* used under the lock only */
         if (is_write && n)
-            memcpy(tmp, Data, n);          /* the frame carries the written data back */
+            memcpy(frame, Data, n);          /* the frame carries the written data back */
         else if (n)
-            memset(tmp, 0, n);
+            memset(frame, 0, n);
         for (int i = 0; i < count && Cmd != CMD_NOP; i++) {
             slave_t *s = &g_slaves[i];
             int hit;
@@ -1128,13 +1117,13 @@ int32_t SendDatagram(uint16_t MasterId, uint8_t Cmd, uint16_t Adp, uint16_t Ado,
             wkc++;
             if (is_read) {
                 for (uint32_t k = 0; k < n; k++)
-                    tmp[k] |= s->esc[Ado + k];
+                    frame[k] |= s->esc[Ado + k];
             } else if (n) {
-                memcpy(&s->esc[Ado], tmp, n);
+                memcpy(&s->esc[Ado], frame, n);
             }
         }
         if (n)
-            memcpy(ReturnDataPtr, tmp, n);
+            memcpy(ReturnDataPtr, frame, n);
         *ReturnWkc = wkc;
         g_frames_sent++;
         if (count > 0)

@@ -50,7 +50,7 @@ namespace CalteRix
         {
             // The red trial label shows only when the program is not licensed.
             labelVersionInfo.Visible = !FormMain.IsLicensed;
-            labelDescription.Text = "VCAT Configuration Tool 0.0.3.8 ";
+            labelDescription.Text = FormMain.UtilityVersion;
             labelDescription.Text += "\r\nCopyright(C) 2019 by Taltezo Co., Ltd.";
             labelDescription.Text += "\r\n";
             labelDescription.Text += "\r\nHome Page: www.taltezo.com";

@@ -1084,8 +1084,8 @@ namespace CalteRix {
                     mailboxSlaves++;
                 }
 
-                PushProcessData(rxPdos[j], true, ExportVariableName[j], 1, outByte[j] * 8);
-                PushProcessData(txPdos[j], false, ExportVariableName[j], 0, inByte[j] * 8);
+                PushProcessData(rxPdos[j], true, ExportVariableName[j], (int)MasterProcessImageIO_Define.Outputs, outByte[j] * 8);
+                PushProcessData(txPdos[j], false, ExportVariableName[j], (int)MasterProcessImageIO_Define.Inputs, inByte[j] * 8);
             }
 
             // One cyclic frame; the read, write or read/write modules of the tree choose its
@@ -1100,8 +1100,8 @@ namespace CalteRix {
             } else if (HaveReadModule) {
                 ecxp.neni_pushCyclic_FrameCmd(0x0C, "LRD", 10, FmmuInputLogicalStartAddr, MasterProcessImage_Input_ByteSize, "", inSlaves, 0, 0);
             }
-            ecxp.neni_setProcessImage_io(0, MasterProcessImage_Input_ByteSize);
-            ecxp.neni_setProcessImage_io(1, MasterProcessImage_Output_ByteSize);
+            ecxp.neni_setProcessImage_io((int)MasterProcessImageIO_Define.Inputs, MasterProcessImage_Input_ByteSize);
+            ecxp.neni_setProcessImage_io((int)MasterProcessImageIO_Define.Outputs, MasterProcessImage_Output_ByteSize);
 
             return ProcessReturnCodeMsg(API_Type.ecxp, ecxp.neni_outputEniXmlFile(FileName), "output ENI file ");
         }

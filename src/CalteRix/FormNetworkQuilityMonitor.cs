@@ -63,7 +63,7 @@ namespace CalteRix
                 labelModuleAddress[i] = new Label();
                 labelModuleAddress[i].AutoSize = false;
                 labelModuleAddress[i].Parent = panel;
-                labelModuleAddress[i].Width = 30; ;
+                labelModuleAddress[i].Width = 30;
                 labelModuleAddress[i].Height = 30;
                 labelModuleAddress[i].Left = 30;
                 labelModuleAddress[i].Text = i.ToString();

@@ -139,7 +139,7 @@ namespace CalteRix.Tests
         }
 
         /// <summary>
-        /// Clicks item ItemName of the open menu Menu and closes the menu.
+        /// Clicks item ItemName of Main, whose menu is open, and closes the menu.
         /// </summary>
         public static void ClickMenuItem(FormMain Main, string ItemName)
         {

@@ -654,6 +654,8 @@ int32_t LoadRtxApp(const char *RtxFileName)
     return ECERR_SUCCESS;
 }
 
+/* The stand-in keeps its cards and slaves in memory, so the driver has nothing to
+ * start or release. */
 int32_t StartDriver(void)
 {
     return ECERR_SUCCESS;
